@@ -1,0 +1,30 @@
+using System;
+using System.Collections;
+using System.IO;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class BorraTemp3 : MonoBehaviour
+{
+    public virtual IEnumerator Start()
+    {
+        // With IDIOMA 0, nothing is deleted.
+        if (INICIO.IDIOMA == 0)
+            yield break;
+        yield return new WaitForSeconds(2);
+        // Deletes every file in Pmaore1 but keeps subfolders. GetFiles throws if the folder is
+        // missing.
+        string[] files = Directory.GetFiles(RuntimeServices.op_Addition(Application.persistentDataPath, "/Pmaore1/"), "*.*");
+        for (int iA2s = 0; iA2s < files.Length; iA2s++)
+        {
+            File.Delete(files[iA2s]);
+        }
+    }
+
+    public virtual void Update()
+    {
+    }
+
+    public virtual void Main() {}
+}

@@ -1,0 +1,24 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+
+[System.Serializable]
+public class GetUser : UnityEngine.MonoBehaviour
+{
+    public virtual void Start()
+    {
+    }
+
+    /// <summary>
+    /// Rewrites the text every frame with "{" plus the current player name, so a later change to
+    /// MiPlayerON shows at once.
+    /// </summary>
+    public virtual void Update()
+    {
+        ((UnityEngine.TextMesh)((UnityEngine.Component)this).GetComponent((System.Type)typeof(UnityEngine.TextMesh))).text = RuntimeServices.op_Addition(Convert.ToString("{"), Convert.ToString(INICIO.MiPlayerON));
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+
+[System.Serializable]
+public class GetUser1 : UnityEngine.MonoBehaviour
+{
+    public virtual void Start()
+    {
+    }
+
+    /// <summary>
+    /// Same as GetUser: every frame the TextMesh becomes "{" followed by the current player name.
+    /// </summary>
+    public virtual void Update()
+    {
+        ((UnityEngine.TextMesh)((UnityEngine.Component)this).GetComponent((System.Type)typeof(UnityEngine.TextMesh))).text = RuntimeServices.op_Addition(Convert.ToString("{"), Convert.ToString(INICIO.MiPlayerON));
+    }
+
+    public virtual void Main()
+    {
+    }
+}

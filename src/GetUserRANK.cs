@@ -1,0 +1,26 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+
+[System.Serializable]
+public class GetUserRANK : UnityEngine.MonoBehaviour
+{
+    public virtual void Start()
+    {
+    }
+
+    /// <summary>
+    /// Builds "{name@points$flag}&amp;", e.g. "{Ana@1200$3}&amp;", from INICIO each frame.
+    /// </summary>
+    public virtual void Update()
+    {
+        // Below 1000 points the text is left as it was, so a lower score never overwrites an
+        // earlier entry.
+        if (INICIO.Puntos < 1000) return;
+        ((UnityEngine.TextMesh)((UnityEngine.Component)this).GetComponent((System.Type)typeof(UnityEngine.TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(Convert.ToString("{"), Convert.ToString(INICIO.MiPlayerON)), Convert.ToString("@")), Convert.ToString(INICIO.Puntos)), Convert.ToString("$")), Convert.ToString(INICIO.FLAG)), Convert.ToString("}&"));
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+
+[System.Serializable]
+public class GetUsers : UnityEngine.MonoBehaviour
+{
+    public virtual void Start()
+    {
+    }
+
+    /// <summary>
+    /// Rebuilds "{name@PuntosRef$flag}&amp;" every frame; unlike GetUsers1 it shows PuntosRef
+    /// rather than Puntos, e.g. "{Ana@450$2}&amp;".
+    /// </summary>
+    public virtual void Update()
+    {
+        ((UnityEngine.TextMesh)((UnityEngine.Component)this).GetComponent((System.Type)typeof(UnityEngine.TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(Convert.ToString("{"), Convert.ToString(INICIO.MiPlayerON)), Convert.ToString("@")), Convert.ToString(INICIO.PuntosRef)), Convert.ToString("$")), Convert.ToString(INICIO.FLAG)), Convert.ToString("}&"));
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+
+[System.Serializable]
+public class GetUsers1 : UnityEngine.MonoBehaviour
+{
+    public virtual void Start()
+    {
+    }
+
+    /// <summary>
+    /// Rebuilds "{name@Puntos$flag}&amp;" every frame with no score threshold, unlike GetUserRANK,
+    /// e.g. "{Ana@80$1}&amp;".
+    /// </summary>
+    public virtual void Update()
+    {
+        ((UnityEngine.TextMesh)((UnityEngine.Component)this).GetComponent((System.Type)typeof(UnityEngine.TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(Convert.ToString("{"), Convert.ToString(INICIO.MiPlayerON)), Convert.ToString("@")), Convert.ToString(INICIO.Puntos)), Convert.ToString("$")), Convert.ToString(INICIO.FLAG)), Convert.ToString("}&"));
+    }
+
+    public virtual void Main()
+    {
+    }
+}

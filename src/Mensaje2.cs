@@ -1,0 +1,20 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+[Serializable]
+public class Mensaje2 : MonoBehaviour {
+	public virtual void Start(){
+	}
+	
+	/// <summary>
+	/// Shows INICIO.MENSAJE every frame, mirroring whatever Mensaje1 last wrote.
+	/// </summary>
+	public virtual void Update(){
+		((Text)this.GetComponent(typeof(Text))).text = INICIO.MENSAJE;
+	}
+	
+	public virtual void Main(){
+	}
+	
+}

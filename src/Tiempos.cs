@@ -1,0 +1,73 @@
+using System;
+using System.Collections;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityEngine.UI;
+
+[Serializable]
+public class Tiempos : MonoBehaviour
+{
+	public GameObject a;
+
+	public GameObject BeC;
+
+	public bool COT;
+
+	public Tiempos()
+	{
+	}
+
+	public virtual void Start()
+	{
+		object obj = true;
+		INICIO.TIMERcol = 1f;
+		// With COT already set in the inspector, BeC is destroyed 3 s after start.
+		if (COT == (bool)obj && BeC != (UnityEngine.Object)null)
+		{
+			StartCoroutine(Destro());
+		}
+	}
+
+	public virtual void Update()
+	{
+		// In STATES 1 the enemy target count replaces the timer, and BeC's animation starts once
+		// before BeC is destroyed.
+		if (a != (UnityEngine.Object)null && INICIO.STATES == 1)
+		{
+			a.SetActive(true);
+			((Text)a.GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(string.Empty, INICIO.ObjetivoEnemigos);
+			((Text)GetComponent(typeof(Text))).text = string.Empty;
+			if (!COT)
+			{
+				COT = true;
+				((Animator)BeC.GetComponent(typeof(Animator))).enabled = true;
+				StartCoroutine(Destro());
+			}
+		}
+		if (a != (UnityEngine.Object)null && INICIO.STATES != 1)
+		{
+			a.SetActive(false);
+			((Text)a.GetComponent(typeof(Text))).text = string.Empty;
+			((Text)GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(string.Empty, INICIO.TIMERS);
+			// The green channel follows TIMERcol; below 0.8 this object's animator is enabled.
+			float tIMERcol = INICIO.TIMERcol;
+			Color color = ((Graphic)(Text)GetComponent(typeof(Text))).color;
+			color.g = tIMERcol;
+			((Graphic)(Text)GetComponent(typeof(Text))).color = color;
+			if (!(INICIO.TIMERcol >= 0.8f))
+			{
+				((Animator)GetComponent(typeof(Animator))).enabled = true;
+			}
+		}
+	}
+
+	public virtual IEnumerator Destro()
+	{
+		yield return new WaitForSeconds(3f);
+		UnityEngine.Object.Destroy(BeC);
+	}
+
+	public virtual void Main()
+	{
+	}
+}
