@@ -435,11 +435,12 @@ public class PuntoControlS : MonoBehaviour
             // go through PlayerPrefs.
             INICIO.Lecturas = 1;
             // On a first run with no folder there is nothing to read. Cargar is cleared before
-            // Save, Save writes a fresh file from the current values, and the method returns
+            // Save, Save writes a fresh Potk9.sys from the current values, and the method returns
             // early, skipping the enabling steps below.
             if (!Directory.Exists (Ruta)) {
                 Directory.CreateDirectory (Ruta);
                 INICIO.Cargar = false;
+                id = 9;
                 Save ();
                 return;
             }

@@ -9,6 +9,52 @@ using Xunit;
 /// <summary>Does the host's part for a test: a fresh engine, data folder and game state.</summary>
 static class Host
 {
+    static readonly int port;
+    static GameServer server;
+
+    /// <summary>Points the game's fixed server addresses at this machine, as HTTP_PROXY does for
+    /// a player running the start against the server stand-in.</summary>
+    static Host()
+    {
+        var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        probe.Start();
+        port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        Environment.SetEnvironmentVariable("HTTP_PROXY", "http://127.0.0.1:" + port);
+    }
+
+    /// <summary>Starts the server stand-in and returns its data folder, where a test writes the
+    /// files the game downloads (DATA/EAW2Players/{Ana answers any host's /EAW2Players/{Ana).</summary>
+    public static string Serve()
+    {
+        StopServer();
+        string data = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"), "DATA");
+        Directory.CreateDirectory(data);
+        server = new GameServer(port, data);
+        server.Start();
+        return data;
+    }
+
+    /// <summary>Stops the server stand-in: nothing listens any more.</summary>
+    public static void StopServer()
+    {
+        server?.Stop();
+        server = null;
+    }
+
+    /// <summary>Runs frames until the condition holds or the real time runs out.</summary>
+    public static bool Until(Func<bool> condition, float seconds = 5)
+    {
+        var clock = System.Diagnostics.Stopwatch.StartNew();
+        while (!condition())
+        {
+            if (clock.Elapsed.TotalSeconds > seconds) return false;
+            Engine.Frame();
+            System.Threading.Thread.Sleep(5);
+        }
+        return true;
+    }
+
     /// <summary>Starts in the given scene with no objects, an empty data folder and every static
     /// value of the game back to its initial value.</summary>
     public static string New(string scene = "")
