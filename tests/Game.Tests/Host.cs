@@ -62,14 +62,25 @@ static class Host
         Engine.Reset(scene);
         string data = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", data);
-        foreach (Type type in typeof(INICIO).Assembly.GetTypes())
-        {
-            foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-                if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-            type.TypeInitializer?.Invoke(null, null);
-        }
+        foreach (var initial in Initial)
+            initial.Key.SetValue(null, Copy(initial.Value));
         return Application.persistentDataPath;
     }
+
+    /// <summary>Every static value of the game as its initialisers left it, read once.</summary>
+    static readonly System.Collections.Generic.Dictionary<FieldInfo, object> Initial = Snapshot();
+
+    static System.Collections.Generic.Dictionary<FieldInfo, object> Snapshot()
+    {
+        var values = new System.Collections.Generic.Dictionary<FieldInfo, object>();
+        foreach (Type type in typeof(INICIO).Assembly.GetTypes())
+            foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                if (!f.IsLiteral && !f.IsInitOnly) values[f] = Copy(f.GetValue(null));
+        return values;
+    }
+
+    static object Copy(object value) => value is Array array ? array.Clone()
+        : value is System.Collections.IList list && value.GetType().IsGenericType ? Activator.CreateInstance(value.GetType(), list) : value;
 
     /// <summary>A new object holding a component of type T.</summary>
     public static T Make<T>(string name = null) where T : Component =>
