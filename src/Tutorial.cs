@@ -94,10 +94,10 @@ public class Tutorial : MonoBehaviour
 
     public virtual IEnumerator Esperad()
     {
-        Time.timeScale = 0f;
         INICIO.Tuto++;
         yield return new WaitForSeconds(2);
         tutos[9].SetActive(true);
+        Time.timeScale = 0f;
     }
 
     public virtual void Main() {}

@@ -1362,7 +1362,7 @@ public class DesactivaCompra : MonoBehaviour
 			{
 				INICIO.Puntos++;
 				INICIO.Wood -= 15;
-				INICIO.Baya -= 15;
+				INICIO.Baya -= 25;
 				INICIO.Minero++;
 			}
 			else
@@ -1449,8 +1449,8 @@ public class DesactivaCompra : MonoBehaviour
 			if(INICIO.Gold >= 250 && INICIO.Baya >= 90)
 			{
 				INICIO.Puntos++;
-				INICIO.Gold -= 40;
-				INICIO.Baya -= 150;
+				INICIO.Gold -= 250;
+				INICIO.Baya -= 90;
 				INICIO.Wizar = true;
 			}
 			else
@@ -1569,7 +1569,7 @@ public class DesactivaCompra : MonoBehaviour
 				INICIO.Caballero2++;
 				INICIO.Caballero2T++;
 				INICIO.Iron -= 70;
-				INICIO.Gold -= 9;
+				INICIO.Gold -= 90;
 			}
 			else
 			{
