@@ -146,7 +146,13 @@ namespace UnityEngine
         public Quaternion rotation
         {
             get => parentTransform == null ? localRotation : parentTransform.rotation * localRotation;
-            set => localRotation = parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * value;
+            set
+            {
+                // Unity keeps rotations unit length: an edited quaternion is normalized when set.
+                float m = (float)Math.Sqrt(value.x * value.x + value.y * value.y + value.z * value.z + value.w * value.w);
+                if (m > 0) value = new Quaternion(value.x / m, value.y / m, value.z / m, value.w / m);
+                localRotation = parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * value;
+            }
         }
 
         public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
