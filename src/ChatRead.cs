@@ -51,7 +51,7 @@ public class ChatRead : MonoBehaviour
             // Ruta ends in a slash so that plain string joining with the file name yields a path
             // inside the folder.
             Ruta = Path.Combine(Application.persistentDataPath, "Pmaore1/");
-            string[] FileTxt = File.ReadAllLines(RuntimeServices.op_Addition(RuntimeServices.op_Addition(Ruta, User), (object)www.text.Length));
+            INICIO.TextoChat = www.text;
             // The local chat file is replaced wholesale with the downloaded text.
             File.WriteAllText(RuntimeServices.op_Addition(Ruta, User), www.text);
         }
@@ -72,7 +72,7 @@ public class ChatRead : MonoBehaviour
         // Marks a pending upload, which also stops READ from starting.
         INICIO.ChatSube = true;
         // New message is appended after a blank line as "player:" on its own line, then the text.
-        INICIO.TextoChatINI = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(INICIO.TextoChat, "\n"), "\n"), INICIO.MiPlayerON), ":\n"), ((InputField)Nuevotext.GetComponent(typeof(InputField))).text);
+        INICIO.TextoChat = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(INICIO.TextoChat, "\n"), "\n"), INICIO.MiPlayerON), ":\n"), ((InputField)Nuevotext.GetComponent(typeof(InputField))).text);
         ((InputField)Nuevotext.GetComponent(typeof(InputField))).text = string.Empty;
         File.WriteAllText(RuntimeServices.op_Addition(Application.persistentDataPath, "/Pmaore1/Chat1.txt"), INICIO.TextoChat);
         ((TextMesh)yextoup.GetComponent(typeof(TextMesh))).text = "OK";

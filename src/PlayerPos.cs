@@ -129,6 +129,7 @@ public class PlayerPos : MonoBehaviour
 		yield return www;
 		
 		Ruta =  System.IO.Path.Combine(Application.persistentDataPath , "Renridor1/");
+		Directory.CreateDirectory(Ruta);
 		
 		// Both file paths are checked before any write so a name with path parts cannot leave the
 		// data folder.
@@ -185,6 +186,7 @@ public class PlayerPos : MonoBehaviour
 		yield return www;
 		
 		Ruta =  System.IO.Path.Combine(Application.persistentDataPath , "Renridor1/");
+		Directory.CreateDirectory(Ruta);
 		
 		if(!DentroDeRuta(Ruta, Ruta + User)){ INICIO.ERROR = true; yield break;}
 		

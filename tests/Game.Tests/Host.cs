@@ -11,6 +11,7 @@ static class Host
 {
     static readonly int port;
     static GameServer server;
+    static readonly System.Collections.Generic.Dictionary<FieldInfo, object> initial = new System.Collections.Generic.Dictionary<FieldInfo, object>();
 
     /// <summary>Points the game's fixed server addresses at this machine, as HTTP_PROXY does for
     /// a player running the start against the server stand-in.</summary>
@@ -62,12 +63,15 @@ static class Host
         Engine.Reset(scene);
         string data = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", data);
+        // A class constructor runs only once, so each field's first value is kept and put back
+        // (arrays copied).
         foreach (Type type in typeof(INICIO).Assembly.GetTypes())
-        {
             foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-                if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-            type.TypeInitializer?.Invoke(null, null);
-        }
+                if (!f.IsLiteral && !f.IsInitOnly)
+                {
+                    if (!initial.ContainsKey(f)) initial[f] = f.GetValue(null) is Array a ? a.Clone() : f.GetValue(null);
+                    f.SetValue(null, initial[f] is Array v ? v.Clone() : initial[f]);
+                }
         return Application.persistentDataPath;
     }
 

@@ -10,6 +10,7 @@ public class MarketTests
         market.NoMoney = Host.Obj("NoMoney");
         market.NoSpace = Host.Obj("NoSpace");
         market.GOLD = Host.Obj("GOLD", true, typeof(Text));
+        INICIO.Baya = 0;
         return market;
     }
 
