@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using UnityEngine;
@@ -11,6 +12,7 @@ static class Host
 {
     static readonly int port;
     static GameServer server;
+    static Dictionary<FieldInfo, object> initial;
 
     /// <summary>Points the game's fixed server addresses at this machine, as HTTP_PROXY does for
     /// a player running the start against the server stand-in.</summary>
@@ -62,12 +64,20 @@ static class Host
         Engine.Reset(scene);
         string data = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", data);
-        foreach (Type type in typeof(INICIO).Assembly.GetTypes())
+        // A type initializer runs once a process (invoking it again does not rerun it), so the
+        // values it gives are taken on the first call, before any test changes them.
+        if (initial == null)
         {
-            foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-                if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-            type.TypeInitializer?.Invoke(null, null);
+            initial = new Dictionary<FieldInfo, object>();
+            foreach (Type type in typeof(INICIO).Assembly.GetTypes())
+            {
+                if (type.ContainsGenericParameters) continue;
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(type.TypeHandle);
+                foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                    if (!f.IsLiteral && !f.IsInitOnly) initial[f] = f.GetValue(null);
+            }
         }
+        foreach (var (f, value) in initial) f.SetValue(null, value is Array array ? array.Clone() : value);
         return Application.persistentDataPath;
     }
 

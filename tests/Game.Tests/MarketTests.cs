@@ -18,7 +18,7 @@ public class MarketTests
     {
         Host.New("Ciudad");
         Comercio market = Market();
-        INICIO.Gold = 300; INICIO.TradeGold = 100; INICIO.AlmacenGeneral = 1000;
+        INICIO.Gold = 300; INICIO.TradeGold = 100; INICIO.AlmacenGeneral = 1000; INICIO.Baya = 0;
         Engine.Frame();
         Assert.Equal(0, Time.timeScale);
         market.CompraBaya();
@@ -34,7 +34,7 @@ public class MarketTests
     {
         Host.New("Ciudad");
         Comercio market = Market();
-        INICIO.Gold = 150; INICIO.TradeGold = 100; INICIO.AlmacenGeneral = 1000;
+        INICIO.Gold = 150; INICIO.TradeGold = 100; INICIO.AlmacenGeneral = 1000; INICIO.Baya = 0;
         market.CompraBaya();
         Assert.True(market.NoMoney.activeSelf);
         Assert.Equal(150, INICIO.Gold);
