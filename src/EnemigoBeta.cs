@@ -286,7 +286,7 @@ public class EnemigoBeta : MonoBehaviour
 	public virtual void OnTriggerEnter (Collider c)
 	{
 
-		if(c.tag == "Targert")
+		if(c.tag == "Target")
 		if(ObjTemp != null)
 		if(this.gameObject.tag == "Finish")
 		if(Selec == false)

@@ -1529,7 +1529,7 @@ public class INICIO : MonoBehaviour
 		// analizando, and that pairing keeps Analisis from running again on the same frame.
 		Reseteo = false;
 		analizando = false;
-		AnalizaPlayers = true;
+		AnalisisPlay = true;
 		Reset = false;
 		START = true;
 	}
@@ -1967,7 +1967,7 @@ public class INICIO : MonoBehaviour
 		EstadoBatalla = 1;
 		for(int i = 0; i < DenominacionPlayer; i++)
 		{
-			if(ObjetivoPlayer[i] != null && Population > Assasin + Arqueros + Mago1 + Mago2 + Guerreros + Pikeros + Caballero + Caballero2 + Catapulta + Minero + Carpintero + Recolector + Cannon)
+			if(ObjetivoPlayer[i] != null && Population > Assasin + Titan + Arqueros + Mago1 + Mago2 + Guerreros + Pikeros + Caballero + Caballero2 + Catapulta + Minero + Carpintero + Recolector + Cannon)
 			{
 				if(ObjetivoPlayer[i].name == "Player TITAN(Clone)")
 				{

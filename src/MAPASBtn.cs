@@ -514,7 +514,7 @@ public class MAPASBtn : MonoBehaviour {
 		INICIO.ENEMIGOS = 1;
 		INICIO.Refuerzos = false;
 		INICIO.Carg = true;
-		casta = "Escena50";
+		casta = "Escena60";
 		StartCoroutine(castar());
 	}
 	
