@@ -32,7 +32,7 @@ public class EnemyTests
     [Fact]
     public void EnemyWalksToAPlayerTargetAttacksInRangeAndDiesToHits()
     {
-        Fresh("Escena3");
+        Host.New("Escena3");
         INICIO.Arrow = 1; INICIO.ObjetivoEnemigos = 5; INICIO.DenominacionPlayer = 1;
         INICIO.ObjetivoPlayer[0] = Target("Player Archer(Clone)", 0, 20);
         EnemigoBeta e = Enemy(0, 0);
@@ -59,7 +59,7 @@ public class EnemyTests
     [Fact]
     public void DamageFollowsTheWeaponAndItsUpgradeAndASwordTurnsTheUnit()
     {
-        Fresh("Escena3");
+        Host.New("Escena3");
         INICIO.NIVEL = 5; INICIO.Balistica = 1; INICIO.Arrow = 1; INICIO.Magic = 2; INICIO.TOWER = 2; INICIO.Sword = 3;
         EnemigoBeta e = Enemy(0, 0);
         e.Energia = 50;
@@ -80,7 +80,7 @@ public class EnemyTests
     [Fact]
     public void RangeVisionAndAlarmDecideWhoMoves()
     {
-        Fresh("Escena3");
+        Host.New("Escena3");
         INICIO.DenominacionPlayer = 1;
         INICIO.ObjetivoPlayer[0] = Target("Player Guerrero(Clone)", 0, 22);
         EnemigoBeta archer = Enemy(0, 0), cannon = Enemy(10, 22), far = Enemy(0, 80);
@@ -97,7 +97,7 @@ public class EnemyTests
     [Fact]
     public void AFinishTaggedEnemyTurnsToEachNewTargetItTouches()
     {
-        Fresh("Escena3");
+        Host.New("Escena3");
         INICIO.DenominacionPlayer = 1;
         INICIO.ObjetivoPlayer[0] = Target("Town", 20, 30);
         EnemigoBeta raider = Enemy(0, 0), other = Enemy(40, 0);
@@ -126,7 +126,7 @@ public class EnemyTests
     [Fact]
     public void WallTakesEnemyHitsAndClearsItsSlotWhenDestroyed()
     {
-        Fresh("Battle");
+        Host.New("Battle");
         INICIO.MUROS[4] = 1; INICIO.Gold = 1;
         ConstrucPlayer wall = Structure("Muro 5(Clone)");
         wall.MURO = true;
@@ -150,7 +150,7 @@ public class EnemyTests
     [Fact]
     public void LostTownHallCallsDefeatAndALostMineTakesItsWorkshop()
     {
-        Fresh("Escena3");
+        Host.New("Escena3");
         INICIO.CENTROCIUDAD = 3; INICIO.HERRERO = 2; INICIO.MEJOR = true;
         ConstrucPlayer hall = Structure("CargaPlayers"), mine = Structure("MinaX", 10);
         hall.Edificio = mine.Edificio = true;
@@ -167,7 +167,7 @@ public class EnemyTests
     [Fact]
     public void WallScannersRunWhileASlotIsSet()
     {
-        Fresh("Ciudad");
+        Host.New("Ciudad");
         INICIO.MurOn = true; INICIO.MUROS[47] = 1; INICIO.MUROSene[0] = 1;
         Host.Make<MurosTown>();
         var enemy = Host.Make<MurosTownEne>();
@@ -182,7 +182,7 @@ public class EnemyTests
 
     static Animator Gate(Type kind, string gate, string unit, string tag)
     {
-        Fresh("Ciudad");
+        Host.New("Ciudad");
         GameObject g = Host.Obj(gate, true, kind);
         g.AddComponent<BoxCollider>();
         kind.GetField("a").SetValue(g.GetComponent(kind), g.AddComponent<Animator>());
@@ -216,7 +216,7 @@ public class EnemyTests
     [Fact]
     public void ProjectilesBurstOnlyOnTheOtherSide()
     {
-        Fresh("Escena3");
+        Host.New("Escena3");
         GameObject burst = Prefab("Burst", "Burst");
         Func<string, string, float, Deteccion> shot = (name, tag, x) =>
         {
@@ -237,7 +237,7 @@ public class EnemyTests
     [Fact]
     public void CleanerRemovesResourcesAfterItsWait()
     {
-        Fresh("Ciudad");
+        Host.New("Ciudad");
         Host.Make<LimpiaCol>().gameObject.AddComponent<BoxCollider>();
         GameObject tree = Tagged("Tree", "Madera"), ore = Tagged("Ore", "Gold"), unit = Tagged("Unit", "Player");
         foreach (GameObject g in new[] { tree, ore, unit }) g.AddComponent<BoxCollider>();
@@ -251,7 +251,7 @@ public class EnemyTests
     [Fact]
     public void TowerAimsAtAPlayerTargetInSightAndThrows()
     {
-        Fresh("Battle");
+        Host.New("Battle");
         INICIO.DenominacionPlayer = 1;
         GameObject target = INICIO.ObjetivoPlayer[0] = Tagged("Player Guerrero(Clone)", "Target");
         target.transform.position = new Vector3(10, 3, 0);

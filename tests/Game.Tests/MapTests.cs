@@ -6,7 +6,7 @@ public class MapTests
 {
     static MAPASBtn Menu()
     {
-        MissionTests.Fresh("Mapas");
+        Host.New("Mapas");
         var menu = Host.Make<MAPASBtn>();
         menu.Error = Host.Obj("Error");
         Engine.Frame();

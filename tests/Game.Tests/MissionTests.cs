@@ -5,17 +5,6 @@ using Xunit;
 
 public class MissionTests
 {
-    /// <summary>Host.New, then the initial values these jobs read: Host.New leaves every static at
-    /// zero or null, as a type initializer that has run once does not run again.</summary>
-    internal static void Fresh(string scene)
-    {
-        Host.New(scene);
-        INICIO.ObjetivoPlayer = new GameObject[900];
-        INICIO.MUROS = new int[48]; INICIO.MUROSene = new int[48];
-        INICIO.NoPuntua = 1; INICIO.ENEMIGOS = 100; INICIO.AlmacenGeneral = 75; INICIO.Population = 5;
-        INICIO.Pincho = INICIO.PinchoEne = 1; INICIO.CARPINTERO = 1; EnergiaConstruccion.min = 2;
-    }
-
     /// <summary>A prefab: an active object under an inactive holder, so only its copies live.</summary>
     internal static GameObject Prefab(string name, string tag = "Untagged")
     {
@@ -66,7 +55,7 @@ public class MissionTests
     [Fact]
     public void MissionCountdownSpawnsTheWaveAndTheObjectiveFalls()
     {
-        Fresh("Escena9");
+        Host.New("Escena9");
         INICIO.NIVEL = 6; INICIO.Sword = 1;
         EnergiaConstruccion castle = Building();
         castle.Timer.AddComponent<Timps>();
@@ -112,7 +101,7 @@ public class MissionTests
     [InlineData("Visita", 1, 0, 0, 0)]
     public void EachSceneSetsItsEnemiesCampAndClock(string scene, int objective, int spawns, int camp, int min)
     {
-        Fresh(scene);
+        Host.New(scene);
         EnergiaConstruccion castle = Building();
         castle.Timer = null;
         Engine.Frame();
@@ -125,9 +114,9 @@ public class MissionTests
     [Fact]
     public void BattleRosterComesFromTheEnemyCountsAndAWaveRestarts()
     {
-        Fresh("Battle");
+        Host.New("Battle");
         INICIO.GuerrerosENE = 2; INICIO.ArquerosENE = 1; INICIO.TitanENE = 1; INICIO.TitanOnENE = 2;
-        INICIO.CENTROCIUDADENE = 1; INICIO.BayaENE = 5; INICIO.AlmacenGeneral = 100;
+        INICIO.CENTROCIUDADENE = 1; INICIO.BayaENE = 5; INICIO.AlmacenGeneral = 100; INICIO.Baya = 0;
         INICIO.ObjetivoEnemigos = 1; // left from the last fight: no wave reset while the roster loads
         EnergiaConstruccion castle = Building();
         castle.BATTLE = true;
@@ -151,7 +140,7 @@ public class MissionTests
     [Fact]
     public void HitsDamageBuildingsAndGatherersFillTheStockWithinStorage()
     {
-        Fresh("Escena3");
+        Host.New("Escena3");
         INICIO.Arrow = 2; INICIO.Magic = 1; INICIO.HERRERO = 2; INICIO.AlmacenGeneral = 4; INICIO.ObjetivoEnemigos = 20;
         EnergiaConstruccion tower = Building("Tower", false);
         tower.Energia = 100; tower.GENERADOR = true; tower.MaximoGenerado = 5; tower.Timer = null;
@@ -199,8 +188,8 @@ public class MissionTests
     [Fact]
     public void WinningReturnsSurvivorsWithinPopulationRaisesLevelAndLoadsCiudad()
     {
-        Fresh("Escena3");
-        INICIO.NIVEL = 3; INICIO.Population = 2; INICIO.Puntos = 500; INICIO.DenominacionPlayer = 3;
+        Host.New("Escena3");
+        INICIO.NIVEL = 3; INICIO.Population = 3; INICIO.Puntos = 500; INICIO.DenominacionPlayer = 3;
         GameObject[] units = new[] { "Player TITAN(Clone)", "Player Archer(Clone)", "Player Guerrero(Clone)" }
             .Select(n => Tagged(n, "Player")).ToArray();
         GameObject house = Tagged("House", "Construction"), tree = Tagged("Tree", "Arbol");
@@ -222,7 +211,7 @@ public class MissionTests
     [Fact]
     public void WinningInBattlePaysTheLeagueRewardWithinStorageAndLoadsList()
     {
-        Fresh("Battle");
+        Host.New("Battle");
         INICIO.NIVEL = 3; INICIO.LIGA = 3; INICIO.Gold = 100; INICIO.AlmacenGeneral = 400;
         City().MissionOKs();
         Assert.Equal((3f, true, 400, 333, 100), (INICIO.NIVEL, INICIO.ATACADO, INICIO.Gold, INICIO.Wood, INICIO.Puntos));
@@ -235,7 +224,7 @@ public class MissionTests
     [InlineData(1050, 1050)]
     public void LosingChargesPointsOnlyWhenTheyCoverItAndLoadsCiudad(int points, int left)
     {
-        Fresh("Escena3");
+        Host.New("Escena3");
         INICIO.NIVEL = 3; INICIO.Puntos = points;
         City().Ciudad();
         Assert.Equal((left, 2, true), (INICIO.Puntos, INICIO.EstadoBatalla, INICIO.STOPTodo));
@@ -246,7 +235,7 @@ public class MissionTests
     [Fact]
     public void MissionPanelsShowAfterOneSecondAndPause()
     {
-        Fresh("Escena3");
+        Host.New("Escena3");
         INICIO city = City();
         INICIO.MisOk = INICIO.MisOk2 = true;
         Engine.Run(0.9f);
@@ -259,7 +248,7 @@ public class MissionTests
     [Fact]
     public void ResetRescansBuildingsAndRefillsEmptiedPlayerSlots()
     {
-        Fresh("Escena3");
+        Host.New("Escena3");
         INICIO.DenominacionPlayer = INICIO.Denominacion = 2;
         GameObject archer = Tagged("Archer", "Player"), house = Tagged("House", "Construction");
         City();
