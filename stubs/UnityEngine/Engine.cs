@@ -30,7 +30,7 @@ namespace UnityEngine
         /// <summary>Drops every object and coroutine and starts in the given scene.</summary>
         public static void Reset(string scene = "")
         {
-            foreach (GameObject go in objects) { go.destroyed = true; foreach (var c in go.components) c.destroyed = true; }
+            foreach (GameObject go in objects) Kill(go);
             objects.Clear(); coroutines.Clear(); doomed.Clear(); touching.Clear();
             nextScene = null; RequestedScene = null; QuitRequested = false;
             Time.timeScale = 1; Time.time = 0; Time.deltaTime = 0;
@@ -68,8 +68,7 @@ namespace UnityEngine
             EndOfFrame();
         }
 
-        static List<MonoBehaviour> Running() =>
-            Live().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<MonoBehaviour>()).Where(b => b.enabled && !b.destroyed).ToList();
+        static List<MonoBehaviour> Running() => Live().SelectMany(g => g.components.OfType<MonoBehaviour>()).Where(IsRunning).ToList();
 
         static bool IsRunning(MonoBehaviour b) => !b.destroyed && b.enabled && !b.gameObject.destroyed && b.gameObject.activeInHierarchy;
 
@@ -143,14 +142,13 @@ namespace UnityEngine
                 if (o is GameObject go) { Kill(go); go.transform.parent?.children.Remove(go.transform); }
                 else if (o is Component c) c.destroyed = true;
             doomed.Clear();
-            coroutines.RemoveAll(c => c.owner.destroyed);
-            objects.RemoveAll(g => g.destroyed);
-            if (nextScene == null) return;
             string scene = nextScene;
             nextScene = null;
-            foreach (GameObject go in objects.Where(g => g.transform.parent == null && !g.keptOnLoad).ToList()) Kill(go);
-            objects.RemoveAll(g => g.destroyed);
+            if (scene != null)
+                foreach (GameObject go in objects.Where(g => g.transform.parent == null && !g.keptOnLoad).ToList()) Kill(go);
             coroutines.RemoveAll(c => c.owner.destroyed);
+            objects.RemoveAll(g => g.destroyed);
+            if (scene == null) return;
             Application.loadedLevelName = scene;
             if (Scenes.TryGetValue(scene, out Action build)) build();
         }

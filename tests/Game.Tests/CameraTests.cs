@@ -15,24 +15,21 @@ public class CameraTests
         return moves;
     }
 
-    static void Near(Vector3 expected, Vector3 actual) =>
-        Assert.True((expected - actual).magnitude < 1e-3f, $"{actual} is not {expected}");
-
     [Fact]
     public void StickPansTheMapAgainstItsDirection()
     {
         Host.New("Ciudad");
         Moves moves = Pan(1, 1);
         Engine.Frame(0.25f);
-        Near(new Vector3(-12.5f, 0, 75), moves.BOLA.position); // 100 a second, half across
+        Host.Near(new Vector3(-12.5f, 0, 75), moves.BOLA.position); // 100 a second, half across
         var hud = Host.Make<INICIO>();
         hud.enabled = false;
         hud.x1(); // double speed: the pan keeps its pace in real time
         Engine.Frame(0.25f);
-        Near(new Vector3(-25, 0, 50), moves.BOLA.position);
+        Host.Near(new Vector3(-25, 0, 50), moves.BOLA.position);
         moves.ctrl.sticks[0].pressed = false;
         Engine.Frame(0.25f);
-        Near(new Vector3(-25, 0, 50), moves.BOLA.position);
+        Host.Near(new Vector3(-25, 0, 50), moves.BOLA.position);
     }
 
     [Fact]
@@ -42,20 +39,20 @@ public class CameraTests
         Moves moves = Pan(1, -1);
         moves.BOLA.position = new Vector3(-300, 0, 400);
         Engine.Run(1, 0.25f); // pulled back to (-148, 278) before each move
-        Near(new Vector3(-160.5f, 0, 303), moves.BOLA.position);
+        Host.Near(new Vector3(-160.5f, 0, 303), moves.BOLA.position);
         moves.ctrl.sticks[0].vector = new Vector2(-1, 1);
         moves.BOLA.position = new Vector3(300, 0, -100);
         Engine.Run(1, 0.25f); // pulled back to (174, -17)
-        Near(new Vector3(186.5f, 0, -42), moves.BOLA.position);
+        Host.Near(new Vector3(186.5f, 0, -42), moves.BOLA.position);
         moves.BOLA.position = Vector3.zero;
         INICIO.CIUDADELA = true;
         Engine.Frame(0.25f);
         INICIO.CIUDADELA = false; INICIO.CHATS = true;
         Engine.Frame(0.25f);
-        Near(Vector3.zero, moves.BOLA.position);
+        Host.Near(Vector3.zero, moves.BOLA.position);
         INICIO.CHATS = false;
         Engine.Frame(0.25f);
-        Near(new Vector3(12.5f, 0, -25), moves.BOLA.position);
+        Host.Near(new Vector3(12.5f, 0, -25), moves.BOLA.position);
     }
 
     [Fact]
@@ -70,13 +67,13 @@ public class CameraTests
         Engine.Frame(0.25f);
         Assert.Equal(0.5f, bar.value); // stored speed 1 of 2
         Assert.True(config.a.activeSelf); Assert.False(config.b.activeSelf);
-        Near(new Vector3(0, 0, 75), moves.BOLA.position);
+        Host.Near(new Vector3(0, 0, 75), moves.BOLA.position);
         config.Cam();
         bar.value = 1;
         Engine.Frame(0.25f);
         Assert.Equal(-1, INICIO.CamMov); Assert.Equal(2, INICIO.CamSPEED);
         Assert.False(config.a.activeSelf); Assert.True(config.b.activeSelf);
-        Near(new Vector3(0, 0, 125), moves.BOLA.position);
+        Host.Near(new Vector3(0, 0, 125), moves.BOLA.position);
         config.Cam();
         Assert.Equal(1, INICIO.CamMov);
     }
@@ -112,11 +109,11 @@ public class CameraTests
         Engine.Frame();
         Assert.InRange(follow.transform.position.x, 0.1f, 9.9f);
         Engine.Run(3);
-        Near(new Vector3(10, 3, -20), follow.transform.position);
+        Host.Near(new Vector3(10, 3, -20), follow.transform.position);
         Time.timeScale = 0.5f;
         target.position = Vector3.zero;
         Engine.Run(1);
-        Near(new Vector3(10, 3, -20), follow.transform.position);
+        Host.Near(new Vector3(10, 3, -20), follow.transform.position);
     }
 
     [Fact]
@@ -127,11 +124,11 @@ public class CameraTests
         eye.position = new Vector3(10, 50, 10);
         var bar = Host.Make<LookAt>("BarraEnergia");
         Engine.Frame();
-        Near(new Vector3(0.7071f, 0, 0.7071f), bar.transform.rotation * Vector3.forward);
+        Host.Near(new Vector3(0.7071f, 0, 0.7071f), bar.transform.rotation * Vector3.forward);
         Assert.Equal(1, bar.gameObject.layer);
         eye.position = new Vector3(-10, -5, 0);
         Engine.Frame();
-        Near(new Vector3(-1, 0, 0), bar.transform.rotation * Vector3.forward);
+        Host.Near(new Vector3(-1, 0, 0), bar.transform.rotation * Vector3.forward);
     }
 
     [Fact]
@@ -141,9 +138,9 @@ public class CameraTests
         new GameObject("CamINICIO").transform.position = new Vector3(1, 2, 3);
         var cam = Host.Make<StartCam>("Main Camera");
         Engine.Run(0.5f, 0.125f); // started at 0.125: waits until 0.525
-        Near(Vector3.zero, cam.transform.position);
+        Host.Near(Vector3.zero, cam.transform.position);
         Engine.Frame(0.125f);
-        Near(new Vector3(1, 2, 3), cam.transform.position);
+        Host.Near(new Vector3(1, 2, 3), cam.transform.position);
     }
 
     [Fact]

@@ -28,7 +28,7 @@ static class Host
     public static string Serve()
     {
         StopServer();
-        string data = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"), "DATA");
+        string data = Path.Combine(TempFolder(), "DATA");
         Directory.CreateDirectory(data);
         server = new GameServer(port, data);
         server.Start();
@@ -60,12 +60,13 @@ static class Host
     public static string New(string scene = "")
     {
         Engine.Reset(scene);
-        string data = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
-        Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", data);
+        Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", TempFolder());
         foreach (var initial in Initial)
             initial.Key.SetValue(null, Copy(initial.Value));
         return Application.persistentDataPath;
     }
+
+    static string TempFolder() => Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
 
     /// <summary>Every static value of the game as its initialisers left it, read once.</summary>
     static readonly System.Collections.Generic.Dictionary<FieldInfo, object> Initial = Snapshot();
@@ -94,6 +95,9 @@ static class Host
         if (with != null) go.AddComponent(with);
         return go;
     }
+
+    public static void Near(Vector3 expected, Vector3 actual) =>
+        Assert.True((expected - actual).magnitude < 1e-3f, $"{actual} is not {expected}");
 
     public static string Text(GameObject go) => go.GetComponent<UnityEngine.UI.Text>().text;
 }

@@ -172,19 +172,6 @@ public class MissionTests
         Assert.Equal((1, 2, 15, 0), (Count("Stump"), Count("Boom"), INICIO.ObjetivoEnemigos, INICIO.Puntos));
     }
 
-    /// <summary>The city's INICIO with the labels, buttons and panels its frames write to.</summary>
-    static INICIO City()
-    {
-        INICIO.MiPlayerON = "Ana";
-        var c = Host.Make<INICIO>();
-        c.RazasBtn = c.TRADEbtn = c.Ciudadela = c.FOG = c.LigaBattle = Host.Obj("Panel");
-        c.Alma = c.GOLD = c.WOOD = c.IRON = c.BAYA = Host.Obj("Label", true, typeof(Text));
-        c.CantidadUnidades = Enumerable.Repeat(c.GOLD, 14).ToArray();
-        c.BotonesUnit = Enumerable.Repeat(c.FOG, 15).ToArray();
-        c.MisionOK = Host.Obj("Won"); c.MisionKO = Host.Obj("Lost");
-        return c;
-    }
-
     [Fact]
     public void WinningReturnsSurvivorsWithinPopulationRaisesLevelAndLoadsCiudad()
     {
@@ -193,7 +180,7 @@ public class MissionTests
         GameObject[] units = new[] { "Player TITAN(Clone)", "Player Archer(Clone)", "Player Guerrero(Clone)" }
             .Select(n => Tagged(n, "Player")).ToArray();
         GameObject house = Tagged("House", "Construction"), tree = Tagged("Tree", "Arbol");
-        INICIO city = City();
+        INICIO city = CityTests.City();
         Engine.Run(0.3f);
         Assert.Equal(units, INICIO.ObjetivoPlayer.Take(3));
         Assert.Equal("Target", units[2].tag);
@@ -213,7 +200,7 @@ public class MissionTests
     {
         Host.New("Battle");
         INICIO.NIVEL = 3; INICIO.LIGA = 3; INICIO.Gold = 100; INICIO.AlmacenGeneral = 400;
-        City().MissionOKs();
+        CityTests.City().MissionOKs();
         Assert.Equal((3f, true, 400, 333, 100), (INICIO.NIVEL, INICIO.ATACADO, INICIO.Gold, INICIO.Wood, INICIO.Puntos));
         Engine.Run(1.6f);
         Assert.Equal("List", Engine.RequestedScene);
@@ -226,7 +213,7 @@ public class MissionTests
     {
         Host.New("Escena3");
         INICIO.NIVEL = 3; INICIO.Puntos = points;
-        City().Ciudad();
+        CityTests.City().Ciudad();
         Assert.Equal((left, 2, true), (INICIO.Puntos, INICIO.EstadoBatalla, INICIO.STOPTodo));
         Engine.Run(1.6f);
         Assert.Equal("Ciudad", Engine.RequestedScene);
@@ -236,7 +223,7 @@ public class MissionTests
     public void MissionPanelsShowAfterOneSecondAndPause()
     {
         Host.New("Escena3");
-        INICIO city = City();
+        INICIO city = CityTests.City();
         INICIO.MisOk = INICIO.MisOk2 = true;
         Engine.Run(0.9f);
         Assert.False(city.MisionOK.activeSelf || city.MisionKO.activeSelf || INICIO.MisOk || INICIO.MisOk2);
@@ -251,7 +238,7 @@ public class MissionTests
         Host.New("Escena3");
         INICIO.DenominacionPlayer = INICIO.Denominacion = 2;
         GameObject archer = Tagged("Archer", "Player"), house = Tagged("House", "Construction");
-        City();
+        CityTests.City();
         Engine.Run(0.3f);
         Assert.Equal(new[] { archer, null }, INICIO.ObjetivoPlayer.Take(2));
         GameObject knight = Tagged("Knight", "Player"), barn = Tagged("Barn", "Construction"), bush = Tagged("Bush", "Bush");

@@ -17,9 +17,6 @@ public class SceneryTests
 
     static T With<T>(Component c) where T : Component => c.gameObject.AddComponent<T>();
 
-    static void Near(Vector3 expected, Vector3 actual) =>
-        Assert.True((expected - actual).magnitude < 1e-3f, $"{actual} is not {expected}");
-
     [Fact]
     public void SceneryPiecesDoTheirRulesOnTheirObjects()
     {
@@ -64,7 +61,7 @@ public class SceneryTests
 
         float s = size.transform.localScale.x;
         Assert.InRange(s, 1, 3.1f);
-        Near(new Vector3(s, s, s), size.transform.localScale);
+        Host.Near(new Vector3(s, s, s), size.transform.localScale);
         Assert.Contains(lookR.sprite, spr);
         Assert.InRange(voice.pitch, 0.75f, 1.15f);
         Vector3 a = battle.A.transform.position, b = battle.B.transform.position;
@@ -76,13 +73,13 @@ public class SceneryTests
         }
         Assert.Equal(new Vector2(1, 0.5f), uvR.materials[0].textureOffsets["_MainTex"]);
         Assert.Equal(-4, fadeR.material.floats["_AllPower"]); // 2 - 1 s * 3 * 2
-        Near(new Vector3(-0.7071f, 0, 0.7071f), turn.transform.rotation * Vector3.forward);
-        Near(new Vector3(1, 2, 3), pinned.transform.position);
-        Near(new Vector3(5, 6, 7), preset.transform.position);
-        Near(new Vector3(20, 0, 0), origin.transform.position);
-        Near(new Vector3(21, 2, 3), local.transform.position);
+        Host.Near(new Vector3(-0.7071f, 0, 0.7071f), turn.transform.rotation * Vector3.forward);
+        Host.Near(new Vector3(1, 2, 3), pinned.transform.position);
+        Host.Near(new Vector3(5, 6, 7), preset.transform.position);
+        Host.Near(new Vector3(20, 0, 0), origin.transform.position);
+        Host.Near(new Vector3(21, 2, 3), local.transform.position);
         Assert.Same(holder, moved.transform.parent);
-        Near(new Vector3(10, 0, 5), moved.transform.position);
+        Host.Near(new Vector3(10, 0, 5), moved.transform.position);
         Assert.Same(spr[1], campR.sprite);
         Assert.Same(spr[2], groupR.sprite);
     }
