@@ -117,7 +117,6 @@ namespace UnityEngine
 
         public WWW(string url)
         {
-            this.url = url;
             request = Fetch(url);
         }
 
@@ -128,7 +127,6 @@ namespace UnityEngine
             return await response.Content.ReadAsStringAsync().ConfigureAwait(false);
         }
 
-        public string url { get; }
         public bool isDone => request.IsCompleted;
         public string text => request.IsCompletedSuccessfully ? request.Result : "";
         public string error => request.IsFaulted ? request.Exception.InnerException.Message : null;
