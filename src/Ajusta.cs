@@ -20,7 +20,7 @@ public class Ajusta : MonoBehaviour {
 		if ((INICIO.Recluta) && (INICIO.Units - INICIO.Play3 <= 1)  ) 
 			hz[7].SetActive (true);
 		else
-			hz[7].SetActive (true);
+			hz[7].SetActive (false);
 
 		// hz[5] shows only while CentroUrbano is assigned.
 		if (INICIO.CentroUrbano == null)

@@ -42,7 +42,7 @@ public class Conexion : MonoBehaviour
             // cycle.
             if (Reini == b)
 			{
-                CheckForInternetConnection ();
+                StartCoroutine (CheckForInternetConnection ());
                 Reini = false;
 			}
 
@@ -55,7 +55,7 @@ public class Conexion : MonoBehaviour
         if (con == false)
         {
             con = true;
-            CheckForInternetConnection();
+            yield return StartCoroutine(CheckForInternetConnection());
             // The wait before the next check is 1 s when Juego is false and 120 s when it is true.
             if (Juego == false)
             {
@@ -70,28 +70,24 @@ public class Conexion : MonoBehaviour
     }
 
     /// <summary>
-    /// OpenRead blocks the calling frame until it answers or throws. Any exception at all counts as
-    /// offline.
+    /// WWW waits for the answer without holding the frames. Any error at all counts as offline.
     /// </summary>
-    public virtual bool  CheckForInternetConnection ()
+    public virtual IEnumerator CheckForInternetConnection ()
 	{
 
-        WebClient client = null;
-        Stream stream = null;
-        try
+        WWW www = new WWW("http://www.connectivity-check.example/ConectadoEAW2.dvs");
+        yield return www;
+        if (string.IsNullOrEmpty(www.error))
         {
-            client = new WebClient();
-            stream = client.OpenRead("http://www.connectivity-check.example/ConectadoEAW2.dvs");
             NETs = true;
             bot.SetActive(true);
            if (ConMSG != null)
             {
                 ConMSG.SetActive(false);
             }
-            return true;
 
         }
-        catch (Exception)
+        else
         {
             NETs = false;
 
@@ -102,13 +98,7 @@ public class Conexion : MonoBehaviour
             {
                 ConMSG.SetActive(true);
             }
-            return false;
 
-        }
-        finally
-        {
-            if (client != null) client.Dispose();
-            if (stream != null) stream.Dispose();
         }
     }
 	

@@ -362,10 +362,10 @@ public class EnemigoBeta : MonoBehaviour
 
 							Energia = 0;
 							Muerto = true;
-							INICIO.ENEMIGOS -- ;
+							if(this.Horse == false) INICIO.ENEMIGOS -- ;
 							GameObject p = Instantiate(EXPLO , this.gameObject.transform.position , rot) as GameObject;
-							INICIO.ENEMIGOSRestar -- ;
-							if(INICIO.Refuerzos == false)
+							if(this.Horse == false) INICIO.ENEMIGOSRestar -- ;
+							if(INICIO.Refuerzos == false && this.Horse == false)
 							INICIO.ObjetivoEnemigos --;
 							// Score adds 1 or 2, since the upper bound is exclusive, times
 							// NoPuntua.

@@ -798,11 +798,10 @@ public class EnergiaConstruccion : MonoBehaviour
 		if(!Tiemp2)
 		{
 			Tiemp2 = true;
-			// The seconds are decremented before the check, so a reading of 0 wraps immediately.
-			// For example, min 2 and seg 0 become min 1 and seg 59. Any seg value of 1 or less
-			// also rolls the minute over.
+			// The seconds are decremented before the check, so a reading of 0 wraps on the next
+			// tick. For example, min 2 and seg 0 become min 1 and seg 59.
 			seg --;
-			if(seg <= 0) {min --; seg = 59;}
+			if(seg < 0) {min --; seg = 59;}
 			// The countdown ends when min goes below zero, not at 0:00. This switches the global
 			// state to 1, which makes Update start spawning through GENERAR. Tiemp2 is cleared
 			// first so a later reset can run the clock again.

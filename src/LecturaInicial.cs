@@ -70,7 +70,8 @@ public class LecturaInicial : MonoBehaviour
 			INICIO.AlmacenGeneral = int.Parse(FileTxt[57]);
 			INICIO.CENTROCIUDAD = float.Parse(FileTxt[58]);
 			INICIO.Population = int.Parse(FileTxt[40]);
-			INICIO.Puntos = int.Parse(FileTxt[87]);
+			if (INICIO.Gold != -1000)
+				INICIO.Puntos = int.Parse(FileTxt[87]);
 			INICIO.PuntosRef = INICIO.Puntos;
 			INICIO.Salvar = true;
 			INICIO.PASSServer = "0029065";

@@ -40,13 +40,13 @@ public class PlayerPos : MonoBehaviour
 	{	
 	    OJOs.SetActive(true);
 	    playtext.GetComponent<Text>().text = INI.PlayersList;
-		// ScoreList must parse as a float or Start throws; the score is rounded for display, so
-		// 1234.6 shows as 1235.
-		scoretext.GetComponent<Text>().text = Mathf.Round(float.Parse(INI.ScoreList)) +"";
+		// ScoreList must parse as a float with a decimal point, whatever the device's locale, or Start
+		// throws; the score is rounded for display, so 1234.6 shows as 1235.
+		scoretext.GetComponent<Text>().text = Mathf.Round(float.Parse(INI.ScoreList, System.Globalization.CultureInfo.InvariantCulture)) +"";
 	    postext.GetComponent<Text>().text = INI.Cambia2 +"";
 		
 		playtext2.GetComponent<Text>().text = INI.PlayersList;
-		scoretext2.GetComponent<Text>().text = Mathf.Round(float.Parse(INI.ScoreList)) +"";
+		scoretext2.GetComponent<Text>().text = Mathf.Round(float.Parse(INI.ScoreList, System.Globalization.CultureInfo.InvariantCulture)) +"";
 	    postext2.GetComponent<Text>().text = INI.Cambia2 +"";
 		
 		// Elementos/25 becomes the blue channel of the row tint; 25 elements gives full blue, and
@@ -139,9 +139,9 @@ public class PlayerPos : MonoBehaviour
 		
 		var FileTxt2 = System.IO.File.ReadAllLines(Ruta + User +"@");
 		
-		// Line five of the attack reply must be empty or "<!--"; anything else aborts, and a reply
-		// shorter than five lines throws instead.
-		if(FileTxt2[4] != string.Empty && FileTxt2[4] != "<!--"){ INICIO.ERROR = true; yield break;}
+		// Line five of the attack reply must be empty or "<!--"; anything else, or a reply shorter
+		// than five lines, ends loading and aborts.
+		if(FileTxt2.Length < 5 || FileTxt2[4] != string.Empty && FileTxt2[4] != "<!--"){ INICIO.CARG = false; INICIO.ERROR = true; yield break;}
    		
     
 	    www = new WWW("http://www.game-server.example/EAW2Players/" + User);

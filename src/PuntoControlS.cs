@@ -31,9 +31,8 @@ public class PuntoControlS : MonoBehaviour
 
     public virtual void Update ()
     {
-        // Update polls the INICIO flags once per frame. Save clears Salvar before it runs, so it
-        // fires once per request. Cargar is cleared only at the end of Load, so Load runs again
-        // each frame until it completes.
+        // Update polls the INICIO flags once per frame. Salvar and Cargar are cleared before Save
+        // and Load run, so each fires once per request, even when Load throws on a bad file.
         bool b = true;
         if (INICIO.Salvar == b) {
             // Fixes the file name at Potk9.sys, the only name Load reads.
@@ -42,8 +41,10 @@ public class PuntoControlS : MonoBehaviour
             Save ();
         }
 
-        if (INICIO.Cargar == b)
+        if (INICIO.Cargar == b) {
+            INICIO.Cargar = false;
             Load ();
+        }
     }
 
     /// <summary>
@@ -434,10 +435,10 @@ public class PuntoControlS : MonoBehaviour
             // Setting Lecturas to 1 before saving means the next Save stores it, and later loads
             // go through PlayerPrefs.
             INICIO.Lecturas = 1;
-            // On a first run with no folder there is nothing to read. Cargar is cleared before
+            // On a first run with no save file there is nothing to read. Cargar is cleared before
             // Save, Save writes a fresh Potk9.sys from the current values, and the method returns
             // early, skipping the enabling steps below.
-            if (!Directory.Exists (Ruta)) {
+            if (!File.Exists (Ruta + "/Potk9.sys")) {
                 Directory.CreateDirectory (Ruta);
                 INICIO.Cargar = false;
                 id = 9;
@@ -445,8 +446,7 @@ public class PuntoControlS : MonoBehaviour
                 return;
             }
 
-            // Throws if the folder exists but Potk9.sys does not. Indices are counted from 0, the
-            // empty line before the filler.
+            // Indices are counted from 0, the empty line before the filler.
             string[] array = File.ReadAllLines (Ruta + "/Potk9.sys");
             // Each optional field sits at index k and is present when the file has more than k +
             // 540 lines, because the 540 trailing filler lines always follow the last field. For
@@ -584,7 +584,7 @@ public class PuntoControlS : MonoBehaviour
         if (INICIO.MiPlayerON == "Unkonw")
             Application.Quit ();
         
-        // Cargar is cleared only here, after all parsing has succeeded.
+        // Cargar is cleared here as well, after all parsing has succeeded.
         INICIO.TorresGuardar = true;
         Carg = true;
         INICIO.Cargar = false;

@@ -44,6 +44,12 @@ public class Venganza : MonoBehaviour
         // The user name is appended directly to the base URL.
         www = new WWW(RuntimeServices.op_Addition("http://www.game-server.example/EAW2/", User));
         yield return www;
+        // A failed request keeps the cached file and loads nothing.
+        if (!string.IsNullOrEmpty(www.error))
+        {
+            INICIO.ERROR = true;
+            yield break;
+        }
         Ruta = System.IO.Path.Combine(Application.persistentDataPath, "Pmaore1/");
 
         // Caches the downloaded text under Pmaore1, named after the target user.

@@ -15,6 +15,17 @@ static class Start
         return panel;
     }
 
+    /// <summary>Runs frames of 0.1 s that also last 0.1 s of real time, so the server's answers
+    /// arrive while the screen is up.</summary>
+    static void Play(float seconds)
+    {
+        for (float t = 0; t < seconds && !Engine.QuitRequested; t += 0.1f)
+        {
+            Engine.Frame();
+            System.Threading.Thread.Sleep(100);
+        }
+    }
+
     static void Main(string[] args)
     {
         Engine.Reset("Menu");
@@ -34,14 +45,14 @@ static class Start
         check.ConMSG = Panel("ConMSG");
         check.UPDATER = Panel("UPDATER");
 
-        Engine.Run(1.5f);
+        Play(1.5f);
         bool askedName = menu.Names.activeSelf;
         if (askedName && args.Length > 0)
         {
             INI.MiPlayerNew = args[0];
             entry.ANALISIS();
         }
-        Engine.Run(2f);
+        Play(2f);
 
         Console.WriteLine(hadSave ? $"save loaded from {save}" : $"new save created at {save}");
         Console.WriteLine($"Lecturas: {INICIO.Lecturas}");

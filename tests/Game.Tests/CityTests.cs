@@ -129,7 +129,7 @@ public class CityTests
         var say = Label<Mensaje1>("say"); var echo = Label<Mensaje2>("echo");
         var goal = Label<Obetiv>("goal");
         INICIO.Gold = 1; INICIO.Wood = 2; INICIO.Iron = 3; INICIO.Baya = 4;
-        INICIO.Carp = 1; INICIO.Min = 1; INICIO.CentroUrbano = hz.gameObject;
+        INICIO.Carp = 1; INICIO.Min = 1; INICIO.CentroUrbano = hz.gameObject; INICIO.Recluta = true;
         INICIO.RAZA = 2; INICIO.NIVEL = 1; INICIO.SelecUnity3 = true;
         INICIO.MiPlayerON = "Ana"; INICIO.MiPlayerONene = "Bob"; INICIO.ObjetivoEnemigos = 12;
         say.GetComponent<Text>().text = "hola";
@@ -143,9 +143,9 @@ public class CityTests
         Assert.True(lvl.a.activeSelf && sel.a.activeSelf);
         Assert.Equal(("Ana", "Bob", "Bob", "hola", "12"), (name.nameDisplay.text, ene.GetComponent<TextMesh>().text,
             copy.GetComponent<TextMesh>().text, echo.GetComponent<Text>().text, goal.GetComponent<Text>().text));
-        INICIO.Carp = 0; INICIO.Min = 0; INICIO.CentroUrbano = null; INICIO.NIVEL = 0; INICIO.SelecUnity3 = false;
+        INICIO.Carp = 0; INICIO.Min = 0; INICIO.CentroUrbano = null; INICIO.NIVEL = 0; INICIO.SelecUnity3 = false; INICIO.Recluta = false;
         Engine.Frame();
-        Assert.Equal(new[] { false, false, false, false, false, true }, hz.hz.Skip(2).Select(h => h.activeSelf));
+        Assert.Equal(new[] { false, false, false, false, false, false }, hz.hz.Skip(2).Select(h => h.activeSelf));
         Assert.False(lvl.a.activeSelf || sel.a.activeSelf);
     }
 

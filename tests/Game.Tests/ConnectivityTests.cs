@@ -1,4 +1,8 @@
+using System;
+using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using UnityEngine;
 using Xunit;
 
@@ -24,19 +28,37 @@ public class ConnectivityTests
         Conexion check = Check(false);
         Engine.Run(0.45f);
         Assert.False(check.ConMSG.activeSelf); // no check in the first half second
-        Engine.Run(0.3f);
+        Assert.True(Host.Until(() => check.ConMSG.activeSelf));
         Assert.False(Conexion.NETs || check.bot.activeSelf);
-        Assert.True(check.ConMSG.activeSelf);
         Engine.Run(1.75f);
         Assert.False(check.UPDATER.activeSelf);
         Engine.Run(0.3f);
         Assert.True(check.UPDATER.activeSelf);
 
         Serve();
-        Engine.Run(1.1f); // the next timed check, 1 s apart outside the game
+        Assert.True(Host.Until(() => Conexion.NETs)); // the next timed check, 1 s apart outside the game
         Host.StopServer();
-        Assert.True(Conexion.NETs && check.bot.activeSelf);
+        Assert.True(check.bot.activeSelf);
         Assert.False(check.ConMSG.activeSelf);
+    }
+
+    [Fact]
+    public void ASilentServerDoesNotHoldTheFrames()
+    {
+        Host.New("Menu");
+        Host.StopServer();
+        // Takes the connection and never answers, as a slow network does.
+        var silent = new TcpListener(IPAddress.Loopback, new Uri(Environment.GetEnvironmentVariable("HTTP_PROXY")).Port);
+        silent.Start();
+        try
+        {
+            Conexion check = Check(false);
+            var clock = Stopwatch.StartNew();
+            Engine.Run(3);
+            Assert.True(clock.Elapsed.TotalSeconds < 1, clock.Elapsed + " for 3 s of frames");
+            Assert.False(Conexion.NETs || check.ConMSG.activeSelf);
+        }
+        finally { silent.Stop(); }
     }
 
     [Fact]
@@ -45,14 +67,15 @@ public class ConnectivityTests
         Host.New("Town");
         Serve();
         Conexion check = Check(true);
-        Engine.Run(1);
-        Assert.True(Conexion.NETs);
+        Assert.True(Host.Until(() => Conexion.NETs));
         Host.StopServer();
-        Engine.Run(2); // in the game the timed checks are 120 s apart
-        Assert.True(Conexion.NETs && check.bot.activeSelf);
+        Assert.False(Host.Until(() => !Conexion.NETs, 0.5f)); // in the game the timed checks are 120 s apart
+        Assert.True(check.bot.activeSelf);
         check.Conect();
         Engine.Frame();
-        Assert.False(Conexion.NETs || check.bot.activeSelf || Conexion.Reini);
+        Assert.False(Conexion.Reini);
+        Assert.True(Host.Until(() => !Conexion.NETs));
+        Assert.False(check.bot.activeSelf);
         Assert.True(check.ConMSG.activeSelf);
     }
 

@@ -57,6 +57,22 @@ public class EnemyTests
     }
 
     [Fact]
+    public void ARiderIsCountedNeitherAtStartNorAtDeath()
+    {
+        Host.New("Escena3");
+        INICIO.Arrow = 1; INICIO.ObjetivoEnemigos = 5;
+        EnemigoBeta rider = Enemy(0, 0);
+        rider.Horse = true;
+        rider.CABALLO = Host.Obj("Horse", true, typeof(NavMeshAgent));
+        Engine.Run(0.1f);
+        Assert.Equal(0, INICIO.ENEMIGOSRestar);
+        for (int i = 0; i < 3; i++) Hit(rider, "ARMAFlecha");
+        Engine.Frame();
+        Assert.True(rider == null);
+        Assert.Equal((100, 0, 5), (INICIO.ENEMIGOS, INICIO.ENEMIGOSRestar, INICIO.ObjetivoEnemigos));
+    }
+
+    [Fact]
     public void DamageFollowsTheWeaponAndItsUpgradeAndASwordTurnsTheUnit()
     {
         Host.New("Escena3");

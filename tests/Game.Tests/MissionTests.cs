@@ -125,9 +125,9 @@ public class MissionTests
         Assert.Equal(60, castle.Energia);
         Hit(castle, "ARMA");
         Assert.Equal((4, 1), (INICIO.BayaENE, INICIO.Baya));
-        Engine.Run(4.5f, 0.05f);
+        Engine.Run(5f, 0.05f);
         Assert.Equal(0, INICIO.STATES);
-        Engine.Run(1, 0.05f);
+        Engine.Run(1.1f, 0.05f);
         Assert.Equal(1, INICIO.STATES);
         Assert.Equal((2, 1, 1), (Count("E0"), Count("E1"), Count("E13")));
         Assert.Equal(0, Count("E11"));

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -50,7 +51,11 @@ public class RankingTests
     {
         Host.New("Ranking");
         INICIO.MiPlayerON = "Ana"; INICIO.LIGA = INICIO.MiLIGA = 1; INICIO.NewVersion = 1; INICIO.Elementos = 12.5f;
-        PlayerPos row = Row("Bob", "1234.6", 2);
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE"); // a device that writes 1234,6
+        PlayerPos row;
+        try { row = Row("Bob", "1234.6", 2); }
+        finally { CultureInfo.CurrentCulture = culture; }
         Assert.Equal(new[] { "Bob", "1235", "2", "Bob", "1235", "2" },
             new[] { row.playtext, row.scoretext, row.postext, row.playtext2, row.scoretext2, row.postext2 }.Select(Host.Text));
         Assert.True(row.ATACK.activeSelf && row.OJOs.activeSelf);
@@ -135,7 +140,7 @@ public class RankingTests
     static string Raid(string data, string answer, int lines, bool visit = false)
     {
         Host.New("Ranking");
-        SyncTests.Put(data, "EAW2Ataques/{Bob@", "", "", "", "", answer);
+        SyncTests.Put(data, "EAW2Ataques/{Bob@", answer == null ? new[] { "" } : new[] { "", "", "", "", answer });
         SyncTests.Put(data, "EAW2Players/{Bob", Enumerable.Repeat("0", lines).ToArray());
         INICIO.Refuerzos = true;
         PlayerPos row = Row("Bob", "1", 5);
@@ -143,6 +148,7 @@ public class RankingTests
         Assert.True(INICIO.CARG);
         Assert.True(Host.Until(() => INICIO.ERROR || Engine.RequestedScene != null));
         Engine.Run(0.3f);
+        Assert.False(INICIO.CARG);
         return INICIO.ERROR ? "ERROR" + Engine.RequestedScene : Engine.RequestedScene;
     }
 
@@ -163,6 +169,7 @@ public class RankingTests
     {
         string data = Host.Serve();
         Assert.Equal("ERROR", Raid(data, "Busy", 58));
+        Assert.Equal("ERROR", Raid(data, null, 58)); // an attack answer under five lines
         Assert.Equal("ERROR", Raid(data, "<!--", 57));
         Assert.Equal("Battle", Raid(data, "<!--", 58));
         Assert.Equal("ERROR", Raid(data, "", 57, true));
@@ -175,10 +182,17 @@ public class RankingTests
         string data = Host.Serve(), dir = Host.New("Town");
         Directory.CreateDirectory(Path.Combine(dir, "Pmaore1")); // left by the town's LecturaInicial
         INICIO.UserVenga = "{Bob@87$88}"; // as LecturaInicial sets it for a raider
+        string copy = Path.Combine(dir, "Pmaore1", "{Bob@87$88}");
+        File.WriteAllText(copy, "cached");
+        Host.Make<Venganza>().Atack(); // the server has no such file yet
+        Assert.True(Host.Until(() => INICIO.ERROR));
+        Engine.Run(0.3f);
+        Assert.Null(Engine.RequestedScene);
+        Assert.Equal("cached", File.ReadAllText(copy));
         SyncTests.Put(data, "EAW2/{Bob@87$88}", "Bob's empire");
         Host.Make<Venganza>().Atack();
         Assert.True(Host.Until(() => Engine.RequestedScene != null));
         Assert.Equal(("List", "{Bob@87$88}", 1), (Engine.RequestedScene, INICIO.USER, INICIO.ENEMIGOS));
-        Assert.Equal("Bob's empire\n", File.ReadAllText(Path.Combine(dir, "Pmaore1", "{Bob@87$88}")));
+        Assert.Equal("Bob's empire\n", File.ReadAllText(copy));
     }
 }

@@ -119,12 +119,16 @@ public class SaveTests
         Assert.Matches("^00[0-9]{7,8}$", INICIO.PASS);
         Assert.NotEqual("001234567", INICIO.PASS);
 
-        File.Delete(SaveFile); // folder but no file: the load fails and stays asked for
+        File.WriteAllLines(SaveFile, lines.Select((l, i) => i == 40 ? "x" : l)); // unreadable: tried once, not every frame
         Relaunch(data);
         Load();
-        Engine.Frame();
-        Assert.True(INICIO.Cargar);
-        Assert.False(PuntoControlS.Carg);
+        Assert.False(INICIO.Cargar || PuntoControlS.Carg);
+
+        File.Delete(SaveFile); // folder but no file: a fresh save, as on a first run
+        Relaunch(data);
+        Load();
+        Assert.Equal(700, File.ReadAllLines(SaveFile).Length);
+        Assert.False(INICIO.Cargar);
     }
 
     static IEnumerable<FieldInfo> Empire() => typeof(INICIO).GetFields(BindingFlags.Public | BindingFlags.Static)

@@ -68,7 +68,7 @@ public class SceneryTests
         Assert.True(a.z * b.z < 0, "A and B on opposite sides");
         foreach (Vector3 p in new[] { a, b })
         {
-            Assert.InRange(Math.Abs(p.z), 40, 99);
+            Assert.InRange(p.z, p.z > 0 ? 40 : -100, p.z > 0 ? 99 : -41); // 70 or -70, then -30 to 29
             Assert.InRange(p.x, -90, 89);
         }
         Assert.Equal(new Vector2(1, 0.5f), uvR.materials[0].textureOffsets["_MainTex"]);
