@@ -1273,11 +1273,11 @@ public class INICIO : MonoBehaviour
 				BtnCiudadela.SetActive(true);
 			}
 		}
-		((Text)Alma.GetComponent(typeof(Text))).text = AlmacenGeneral + string.Empty;
-		((Text)GOLD.GetComponent(typeof(Text))).text = Gold + string.Empty;
-		((Text)WOOD.GetComponent(typeof(Text))).text = Wood + string.Empty;
-		((Text)IRON.GetComponent(typeof(Text))).text = Iron + string.Empty;
-		((Text)BAYA.GetComponent(typeof(Text))).text = Baya + string.Empty;
+		Alma.GetComponent<Text>().text = AlmacenGeneral + string.Empty;
+		GOLD.GetComponent<Text>().text = Gold + string.Empty;
+		WOOD.GetComponent<Text>().text = Wood + string.Empty;
+		IRON.GetComponent<Text>().text = Iron + string.Empty;
+		BAYA.GetComponent<Text>().text = Baya + string.Empty;
 		if(RESTO != null)
 		{
 			// In the display, Units is also held to the range 0 to Population. With Population 20
@@ -1290,22 +1290,22 @@ public class INICIO : MonoBehaviour
 			{
 				Units = Population;
 			}
-			((Text)RESTO.GetComponent(typeof(Text))).text = (Units + "/") + Population;
+			RESTO.GetComponent<Text>().text = (Units + "/") + Population;
 		}
-		((Text)CantidadUnidades[0].GetComponent(typeof(Text))).text = string.Empty + Arqueros;
-		((Text)CantidadUnidades[1].GetComponent(typeof(Text))).text = string.Empty + Mago1;
-		((Text)CantidadUnidades[2].GetComponent(typeof(Text))).text = string.Empty + Mago2;
-		((Text)CantidadUnidades[3].GetComponent(typeof(Text))).text = string.Empty + Guerreros;
-		((Text)CantidadUnidades[4].GetComponent(typeof(Text))).text = string.Empty + Pikeros;
-		((Text)CantidadUnidades[5].GetComponent(typeof(Text))).text = string.Empty + Assasin;
-		((Text)CantidadUnidades[6].GetComponent(typeof(Text))).text = string.Empty + Caballero;
-		((Text)CantidadUnidades[7].GetComponent(typeof(Text))).text = string.Empty + Caballero2;
-		((Text)CantidadUnidades[10].GetComponent(typeof(Text))).text = string.Empty + Catapulta;
-		((Text)CantidadUnidades[12].GetComponent(typeof(Text))).text = string.Empty + Cannon;
-		((Text)CantidadUnidades[13].GetComponent(typeof(Text))).text = string.Empty + Horse;
-		((Text)CantidadUnidades[8].GetComponent(typeof(Text))).text = string.Empty + Minero;
-		((Text)CantidadUnidades[9].GetComponent(typeof(Text))).text = string.Empty + Carpintero;
-		((Text)CantidadUnidades[11].GetComponent(typeof(Text))).text = string.Empty + Recolector;
+		CantidadUnidades[0].GetComponent<Text>().text = string.Empty + Arqueros;
+		CantidadUnidades[1].GetComponent<Text>().text = string.Empty + Mago1;
+		CantidadUnidades[2].GetComponent<Text>().text = string.Empty + Mago2;
+		CantidadUnidades[3].GetComponent<Text>().text = string.Empty + Guerreros;
+		CantidadUnidades[4].GetComponent<Text>().text = string.Empty + Pikeros;
+		CantidadUnidades[5].GetComponent<Text>().text = string.Empty + Assasin;
+		CantidadUnidades[6].GetComponent<Text>().text = string.Empty + Caballero;
+		CantidadUnidades[7].GetComponent<Text>().text = string.Empty + Caballero2;
+		CantidadUnidades[10].GetComponent<Text>().text = string.Empty + Catapulta;
+		CantidadUnidades[12].GetComponent<Text>().text = string.Empty + Cannon;
+		CantidadUnidades[13].GetComponent<Text>().text = string.Empty + Horse;
+		CantidadUnidades[8].GetComponent<Text>().text = string.Empty + Minero;
+		CantidadUnidades[9].GetComponent<Text>().text = string.Empty + Carpintero;
+		CantidadUnidades[11].GetComponent<Text>().text = string.Empty + Recolector;
 		// A unit button is shown only while at least one unit of that type is in stock.
 		if(Arqueros <= 0)
 		{
