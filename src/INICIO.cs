@@ -1060,7 +1060,6 @@ public class INICIO : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		if(CAPILLA >= 2)
 		{
 			RazasBtn.SetActive(true);
@@ -1262,7 +1261,7 @@ public class INICIO : MonoBehaviour
 		if(BtnCiudadela != null)
 		{
 			// The citadel panel and its button are always shown in opposite states.
-			if(CIUDADELA == flag)
+			if(CIUDADELA)
 			{
 				this.Ciudadela.SetActive(true);
 				BtnCiudadela.SetActive(false);
@@ -1429,22 +1428,22 @@ public class INICIO : MonoBehaviour
 		}
 		// The running guards stop a second scan from starting before the current one has cleared
 		// its flag.
-		if(Reset == flag && !analizando)
+		if(Reset && !analizando)
 		{
 			this.Analisis();
 		}
-		if(AnalisisPlay == flag && !analizandoPlayers)
+		if(AnalisisPlay && !analizandoPlayers)
 		{
 			AnalisisPlayers();
 		}
 		// Each mission flag is cleared before its coroutine starts, so the end panel opens only
 		// once.
-		if(MisionOK != null && MisOk == flag)
+		if(MisionOK != null && MisOk)
 		{
 			MisOk = false;
 			StartCoroutine(Miss());
 		}
-		if(MisionKO != null && MisOk2 == flag)
+		if(MisionKO != null && MisOk2)
 		{
 			MisOk2 = false;
 			StartCoroutine(Miss2());
@@ -1457,9 +1456,8 @@ public class INICIO : MonoBehaviour
 
 	public virtual void Analisis()
 	{
-		bool x = true;
 		analizando = true;
-		if(Reseteo == x)
+		if(Reseteo)
 		{
 			// Pass one is run only when Reseteo is set. FindWithTag returns a single object, so
 			// each hit is retagged back from "Finish" to "Construction". The next call then finds
@@ -1727,7 +1725,6 @@ public class INICIO : MonoBehaviour
 	/// </summary>
 	public virtual void HUIR()
 	{
-		bool flag = true;
 		if(!HUIRs)
 		{
 			HUIRs = true;
@@ -1738,7 +1735,7 @@ public class INICIO : MonoBehaviour
 			ArbolTemporal2 = CentroUrbano;
 			ArbolTemporal3 = CentroUrbano;
 		}
-		else if(HUIRs == flag)
+		else if(HUIRs)
 		{
 			HUIRstop = true;
 			HUIRs = false;
@@ -1939,7 +1936,6 @@ public class INICIO : MonoBehaviour
 	/// </summary>
 	public virtual void RECLUTAR()
 	{
-		bool flag = true;
 		if(!Recluta)
 		{
 			if(Bar <= 0)
@@ -1948,7 +1944,7 @@ public class INICIO : MonoBehaviour
 			}
 			Recluta = true;
 			Bar--;
-			if(Recluta == flag)
+			if(Recluta)
 			{
 			}
 		}
