@@ -1573,7 +1573,7 @@ public class INICIO : MonoBehaviour
 		{
 			Puntos = (int)(Puntos - 20 * NIVEL);
 		}
-		Time.timeScale = (float)0;
+		Time.timeScale = 0;
 		STOPTodo = true;
 		ZoomXs = 20;
 		EstadoBatalla = 2;
@@ -1778,12 +1778,12 @@ public class INICIO : MonoBehaviour
 			X1 = 1;
 			// The time scale is 1 + X1, so X1 may only be 0 or 1. Every unpause path uses the same
 			// formula to restore the chosen speed.
-			Time.timeScale = (float)(1 + X1);
+			Time.timeScale = 1 + X1;
 		}
 		else if(X1 == 1)
 		{
 			X1 = 0;
-			Time.timeScale = (float)(1 + X1);
+			Time.timeScale = 1 + X1;
 		}
 	}
 
@@ -1799,14 +1799,14 @@ public class INICIO : MonoBehaviour
 		GenePlay4 = false;
 		CIUDADELA = true;
 		// The citadel view pauses the game. CiudadelaOff restores the chosen speed.
-		Time.timeScale = (float)0;
+		Time.timeScale = 0;
 		this.Ciudadela.SetActive(true);
 	}
 
 	public virtual void CiudadelaOff()
 	{
 		CIUDADELA = false;
-		Time.timeScale = (float)(1 + X1);
+		Time.timeScale = 1 + X1;
 		this.Ciudadela.SetActive(false);
 	}
 
@@ -1890,13 +1890,13 @@ public class INICIO : MonoBehaviour
 	/// </summary>
 	public virtual void SalidaPartOn()
 	{
-		Time.timeScale = (float)0;
+		Time.timeScale = 0;
 		SalirPartida.SetActive(true);
 	}
 
 	public virtual void SalidaPartOff()
 	{
-		Time.timeScale = (float)(1 + X1);
+		Time.timeScale = 1 + X1;
 		SalirPartida.SetActive(false);
 	}
 
@@ -1957,7 +1957,7 @@ public class INICIO : MonoBehaviour
 	public virtual void MissionOKs()
 	{
 		FINs = true;
-		Time.timeScale = (float)0;
+		Time.timeScale = 0;
 		STOPTodo = true;
 		ZoomXs = 20;
 		EstadoBatalla = 1;
@@ -2168,7 +2168,7 @@ public class INICIO : MonoBehaviour
 	public virtual IEnumerator Loader()
 	{
 		STATES = 0;
-		Time.timeScale = (float)1;
+		Time.timeScale = 1;
 		Salvar = true;
 		Carg = true;
 		yield return new WaitForSeconds(1.5f);
@@ -2191,16 +2191,16 @@ public class INICIO : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator Miss()
 	{
-		yield return new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1);
 		MisionOK.SetActive(true);
-		Time.timeScale = (float)0;
+		Time.timeScale = 0;
 	}
 
 	public virtual IEnumerator Miss2()
 	{
-		yield return new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1);
 		MisionKO.SetActive(true);
-		Time.timeScale = (float)0;
+		Time.timeScale = 0;
 	}
 
 	/// <summary>
