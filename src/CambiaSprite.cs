@@ -41,20 +41,20 @@ public class CambiaSprite : MonoBehaviour
         if (gameObject.name == "-")
         {
             if (!INICIO.Recluta)
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[0];
+                GetComponent<Image>().sprite = Sprites[0];
             
             if (object.Equals(INICIO.Recluta, _true))
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[1];
+                GetComponent<Image>().sprite = Sprites[1];
             
         }
         
         if (gameObject.name == "HUIR")
         {
             if (!INICIO.HUIRs)
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[0];
+                GetComponent<Image>().sprite = Sprites[0];
             
             if (object.Equals(INICIO.HUIRs, _true))
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[1];
+                GetComponent<Image>().sprite = Sprites[1];
             
         }
         
@@ -62,13 +62,13 @@ public class CambiaSprite : MonoBehaviour
         if (gameObject.name == "X1")
         {
             if (INICIO.X1 == 0)
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[0];
+                GetComponent<Image>().sprite = Sprites[0];
             
             if (INICIO.X1 == 1)
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[1];
+                GetComponent<Image>().sprite = Sprites[1];
             
             if (INICIO.X1 == 2)
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[2];
+                GetComponent<Image>().sprite = Sprites[2];
             
         }
         
@@ -81,22 +81,22 @@ public class CambiaSprite : MonoBehaviour
             if (gameObject.name == "TOWER")
             {
                 if (INICIO.TOWER == 0)
-                    ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[5];
+                    GetComponent<SpriteRenderer>().sprite = Sprites[5];
                 
                 if (INICIO.TOWER == 1)
-                    ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[0];
+                    GetComponent<SpriteRenderer>().sprite = Sprites[0];
                 
                 if (INICIO.TOWER == 2)
-                    ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[1];
+                    GetComponent<SpriteRenderer>().sprite = Sprites[1];
                 
                 if (INICIO.TOWER == 3)
-                    ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[2];
+                    GetComponent<SpriteRenderer>().sprite = Sprites[2];
                 
                 if (INICIO.TOWER == 4)
-                    ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[3];
+                    GetComponent<SpriteRenderer>().sprite = Sprites[3];
                 
                 if (INICIO.TOWER == 5)
-                    ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[4];
+                    GetComponent<SpriteRenderer>().sprite = Sprites[4];
                 
             }
             
@@ -104,22 +104,22 @@ public class CambiaSprite : MonoBehaviour
             if (gameObject.name == "TOWERM")
             {
                 if (INICIO.TOWER == 0)
-                    ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[5];
+                    GetComponent<SpriteRenderer>().sprite = Sprites[5];
                 
                 if (INICIO.TOWER == 1)
-                    ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[0];
+                    GetComponent<SpriteRenderer>().sprite = Sprites[0];
                 
                 if (INICIO.TOWER == 2)
-                    ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[1];
+                    GetComponent<SpriteRenderer>().sprite = Sprites[1];
                 
                 if (INICIO.TOWER == 3)
-                    ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[2];
+                    GetComponent<SpriteRenderer>().sprite = Sprites[2];
                 
                 if (INICIO.TOWER == 4)
-                    ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[3];
+                    GetComponent<SpriteRenderer>().sprite = Sprites[3];
                 
                 if (INICIO.TOWER == 5)
-                    ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[4];
+                    GetComponent<SpriteRenderer>().sprite = Sprites[4];
                 
             }
             
@@ -130,44 +130,44 @@ public class CambiaSprite : MonoBehaviour
             if (gameObject.name == "TowerEne")
             {
                 if (INICIO.TOWERene == 0)
-                    ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[5];
+                    GetComponent<SpriteRenderer>().sprite = Sprites[5];
                 
                 if (INICIO.TOWERene == 1)
-                    ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[0];
+                    GetComponent<SpriteRenderer>().sprite = Sprites[0];
                 
                 if (INICIO.TOWERene == 2)
-                    ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[1];
+                    GetComponent<SpriteRenderer>().sprite = Sprites[1];
                 
                 if (INICIO.TOWERene == 3)
-                    ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[2];
+                    GetComponent<SpriteRenderer>().sprite = Sprites[2];
                 
                 if (INICIO.TOWERene == 4)
-                    ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[3];
+                    GetComponent<SpriteRenderer>().sprite = Sprites[3];
                 
                 if (INICIO.TOWERene == 5)
-                    ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[4];
+                    GetComponent<SpriteRenderer>().sprite = Sprites[4];
                 
             }
             
             if (gameObject.name == "TowerEneMask")
             {
                 if (INICIO.TOWERene == 0)
-                    ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[5];
+                    GetComponent<SpriteRenderer>().sprite = Sprites[5];
                 
                 if (INICIO.TOWERene == 1)
-                    ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[0];
+                    GetComponent<SpriteRenderer>().sprite = Sprites[0];
                 
                 if (INICIO.TOWERene == 2)
-                    ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[1];
+                    GetComponent<SpriteRenderer>().sprite = Sprites[1];
                 
                 if (INICIO.TOWERene == 3)
-                    ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[2];
+                    GetComponent<SpriteRenderer>().sprite = Sprites[2];
                 
                 if (INICIO.TOWERene == 4)
-                    ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[3];
+                    GetComponent<SpriteRenderer>().sprite = Sprites[3];
                 
                 if (INICIO.TOWERene == 5)
-                    ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[4];
+                    GetComponent<SpriteRenderer>().sprite = Sprites[4];
                 
             }
             
@@ -178,22 +178,22 @@ public class CambiaSprite : MonoBehaviour
         if (gameObject.name == "Add TOWER")
         {
             if (INICIO.TOWER == 0)
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[0];
+                GetComponent<Image>().sprite = Sprites[0];
             
             if (INICIO.TOWER == 1)
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[1];
+                GetComponent<Image>().sprite = Sprites[1];
             
             if (INICIO.TOWER == 2)
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[2];
+                GetComponent<Image>().sprite = Sprites[2];
             
             if (INICIO.TOWER == 3)
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[3];
+                GetComponent<Image>().sprite = Sprites[3];
             
             if (INICIO.TOWER == 4)
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[4];
+                GetComponent<Image>().sprite = Sprites[4];
             
             if (INICIO.TOWER == 5)
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[5];
+                GetComponent<Image>().sprite = Sprites[5];
             
         }
         
@@ -202,22 +202,22 @@ public class CambiaSprite : MonoBehaviour
         if (gameObject.name == "LIGAS")
         {
             if (INICIO.LIGA == 1)
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[0];
+                GetComponent<Image>().sprite = Sprites[0];
             
             if (INICIO.LIGA == 2)
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[1];
+                GetComponent<Image>().sprite = Sprites[1];
             
             if (INICIO.LIGA == 3)
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[2];
+                GetComponent<Image>().sprite = Sprites[2];
             
             if (INICIO.LIGA == 4)
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[3];
+                GetComponent<Image>().sprite = Sprites[3];
             
             if (INICIO.LIGA == 5)
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[4];
+                GetComponent<Image>().sprite = Sprites[4];
             
             if (!(INICIO.LIGA < 6))
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[5];
+                GetComponent<Image>().sprite = Sprites[5];
             
         }
         
@@ -230,38 +230,38 @@ public class CambiaSprite : MonoBehaviour
                 Col = true;
                 // Range with float bounds includes both ends, so s lies in 0.8 to 1.
                 s = UnityEngine.Random.Range(0.8f, 1f);
-                ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = new Vector4(s, s, s, 1f);
+                GetComponent<SpriteRenderer>().color = new Vector4(s, s, s, 1f);
             }
             
             if (INICIO.Pincho == 1)
-                ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[0];
+                GetComponent<SpriteRenderer>().sprite = Sprites[0];
             
             if (INICIO.Pincho == 2)
-                ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[1];
+                GetComponent<SpriteRenderer>().sprite = Sprites[1];
             
             if (INICIO.Pincho == 3)
-                ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[2];
+                GetComponent<SpriteRenderer>().sprite = Sprites[2];
             
             if (INICIO.Pincho == 4)
-                ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[3];
+                GetComponent<SpriteRenderer>().sprite = Sprites[3];
             
             if (INICIO.Pincho == 5)
-                ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[4];
+                GetComponent<SpriteRenderer>().sprite = Sprites[4];
             
             if (INICIO.Pincho == 6)
-                ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[5];
+                GetComponent<SpriteRenderer>().sprite = Sprites[5];
             
             if (INICIO.Pincho == 7)
-                ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[6];
+                GetComponent<SpriteRenderer>().sprite = Sprites[6];
             
             if (INICIO.Pincho == 8)
-                ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[7];
+                GetComponent<SpriteRenderer>().sprite = Sprites[7];
             
             if (INICIO.Pincho == 9)
-                ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[8];
+                GetComponent<SpriteRenderer>().sprite = Sprites[8];
             
             if (INICIO.Pincho == 10)
-                ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[9];
+                GetComponent<SpriteRenderer>().sprite = Sprites[9];
             
         }
         
@@ -272,38 +272,38 @@ public class CambiaSprite : MonoBehaviour
             {
                 Col = true;
                 s = UnityEngine.Random.Range(0.8f, 1f);
-                ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = new Vector4(s, s, s, 1f);
+                GetComponent<SpriteRenderer>().color = new Vector4(s, s, s, 1f);
             }
             
             if (INICIO.PinchoEne == 1)
-                ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[0];
+                GetComponent<SpriteRenderer>().sprite = Sprites[0];
             
             if (INICIO.PinchoEne == 2)
-                ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[1];
+                GetComponent<SpriteRenderer>().sprite = Sprites[1];
             
             if (INICIO.PinchoEne == 3)
-                ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[2];
+                GetComponent<SpriteRenderer>().sprite = Sprites[2];
             
             if (INICIO.PinchoEne == 4)
-                ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[3];
+                GetComponent<SpriteRenderer>().sprite = Sprites[3];
             
             if (INICIO.PinchoEne == 5)
-                ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[4];
+                GetComponent<SpriteRenderer>().sprite = Sprites[4];
             
             if (INICIO.PinchoEne == 6)
-                ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[5];
+                GetComponent<SpriteRenderer>().sprite = Sprites[5];
             
             if (INICIO.PinchoEne == 7)
-                ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[6];
+                GetComponent<SpriteRenderer>().sprite = Sprites[6];
             
             if (INICIO.PinchoEne == 8)
-                ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[7];
+                GetComponent<SpriteRenderer>().sprite = Sprites[7];
             
             if (INICIO.PinchoEne == 9)
-                ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[8];
+                GetComponent<SpriteRenderer>().sprite = Sprites[8];
             
             if (INICIO.PinchoEne == 10)
-                ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[9];
+                GetComponent<SpriteRenderer>().sprite = Sprites[9];
             
         }
         
@@ -312,34 +312,34 @@ public class CambiaSprite : MonoBehaviour
         if (gameObject.name == "Add Wall")
         {
             if (INICIO.Pincho == 1)
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[0];
+                GetComponent<Image>().sprite = Sprites[0];
             
             if (INICIO.Pincho == 2)
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[1];
+                GetComponent<Image>().sprite = Sprites[1];
             
             if (INICIO.Pincho == 3)
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[2];
+                GetComponent<Image>().sprite = Sprites[2];
             
             if (INICIO.Pincho == 4)
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[3];
+                GetComponent<Image>().sprite = Sprites[3];
             
             if (INICIO.Pincho == 5)
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[4];
+                GetComponent<Image>().sprite = Sprites[4];
             
             if (INICIO.Pincho == 6)
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[5];
+                GetComponent<Image>().sprite = Sprites[5];
             
             if (INICIO.Pincho == 7)
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[6];
+                GetComponent<Image>().sprite = Sprites[6];
             
             if (INICIO.Pincho == 8)
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[7];
+                GetComponent<Image>().sprite = Sprites[7];
             
             if (INICIO.Pincho == 9)
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[8];
+                GetComponent<Image>().sprite = Sprites[8];
             
             if (INICIO.Pincho == 10)
-                ((Image)GetComponent(typeof(Image))).sprite = Sprites[9];
+                GetComponent<Image>().sprite = Sprites[9];
             
         }
         
