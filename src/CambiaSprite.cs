@@ -35,7 +35,6 @@ public class CambiaSprite : MonoBehaviour
     
     public virtual void Update()
     {
-        bool _true = true;
         // Only the false and true branches below exist, so this object always shows one of the
         // first two sprites.
         if (gameObject.name == "-")
@@ -43,7 +42,7 @@ public class CambiaSprite : MonoBehaviour
             if (!INICIO.Recluta)
                 GetComponent<Image>().sprite = Sprites[0];
             
-            if (object.Equals(INICIO.Recluta, _true))
+            if (INICIO.Recluta)
                 GetComponent<Image>().sprite = Sprites[1];
             
         }
@@ -53,7 +52,7 @@ public class CambiaSprite : MonoBehaviour
             if (!INICIO.HUIRs)
                 GetComponent<Image>().sprite = Sprites[0];
             
-            if (object.Equals(INICIO.HUIRs, _true))
+            if (INICIO.HUIRs)
                 GetComponent<Image>().sprite = Sprites[1];
             
         }
