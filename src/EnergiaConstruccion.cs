@@ -57,7 +57,6 @@ public class EnergiaConstruccion : MonoBehaviour
  
 	public virtual IEnumerator Start()
 	{
-		bool sw = true;
 		// The numeric ID is taken from the clone name. Muro 48 maps to 0, and any other name keeps
 		// the default of 0.
 		if(this.gameObject.name == "Muro 1(Clone)") ID =1;
@@ -118,10 +117,10 @@ public class EnergiaConstruccion : MonoBehaviour
 		TiempoGenerado = 10 - INICIO.NIVEL/2;
 		if(!(TiempoGenerado>1)) TiempoGenerado =1;
 		// The fixed 90/0/135 rotation is applied only to objects flagged ROTA0.
-		if(ROTA0 == sw) this.transform.rotation = Quaternion.Euler(new Vector3(90,0,135));
+		if(ROTA0) this.transform.rotation = Quaternion.Euler(new Vector3(90,0,135));
 		// Resource nodes wait 0.4 s before Now is set. Until then Update does not resize their
 		// colliders.
-		if(MinaOro == sw || MinaHierro == sw || Arbusto == sw || Madera == sw)
+		if(MinaOro || MinaHierro || Arbusto || Madera)
 		{
 			yield return new WaitForSeconds(0.4f);
 			Now = true;
@@ -129,7 +128,7 @@ public class EnergiaConstruccion : MonoBehaviour
 		// Per-level mission setup. TotalSoldados is the enemy total, EneSMap the extra enemies
 		// already on the map, and MaximoGenerado the number this generator will spawn. min is the
 		// countdown in minutes, and Maximus limits which SoldadoENE prefabs can appear.
-		if(OBJETIVOMision == sw)
+		if(OBJETIVOMision)
 		{
 			if(Application.loadedLevelName == "Escena1")
 			{
@@ -465,25 +464,25 @@ public class EnergiaConstruccion : MonoBehaviour
 		// Health scales with the level, and EnergiaTemp keeps the full value as the denominator
 		// for the health bar. For example, with an integer NIVEL of 7, Energia is multiplied by
 		// 7/3 + 1 = 3.
-		if(Edificio == sw)
+		if(Edificio)
 		{
 			Energia *= ((INICIO.NIVEL/3) + 1);
 			EnergiaTemp = Energia;
 		}
 		// Resource nodes scale more slowly. For example, an integer NIVEL of 7 gives 7/4 + 1 = 2
 		// times the base amount.
-		if(MinaOro == sw || MinaHierro == sw || Arbusto == sw || Madera == sw) 
+		if(MinaOro || MinaHierro || Arbusto || Madera) 
 		{
 			Energia *= ((INICIO.NIVEL/4) + 1);
 			EnergiaTemp = Energia;
 		}
-		if(OBJETIVOMision == sw && Application.loadedLevelName == "Battle") 
+		if(OBJETIVOMision && Application.loadedLevelName == "Battle") 
 		{
 			Energia += 25*(INICIO.CENTROCIUDADENE+1);
 			EnergiaTemp = Energia;
 		}
 		
-		if(MURO == sw)
+		if(MURO)
 		{
 			Energia += 35*(INICIO.PinchoEne + 1);
 			EnergiaTemp = Energia;
@@ -500,18 +499,17 @@ public class EnergiaConstruccion : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		bool wm = true;
-		if(INICIO.STOPTodo == wm) this.gameObject.SetActive(false);
+		if(INICIO.STOPTodo) this.gameObject.SetActive(false);
 		else
 		{
-		if(Now == wm)
+		if(Now)
 		{
 			// A node's collider is tall (3 units) while its matching gather selection is active,
 			// and flat (0.5 units) otherwise.
-			if(MinaHierro == wm) if(INICIO.SelecUnity5 == wm) { BoxCollider box = GetComponent<BoxCollider>(); Vector3 size = box.size; size.y = 3; box.size = size; } else { BoxCollider box = GetComponent<BoxCollider>(); Vector3 size = box.size; size.y = 0.5f; box.size = size; }
-			if(MinaOro == wm) if(INICIO.SelecUnity4 == wm) { BoxCollider box = GetComponent<BoxCollider>(); Vector3 size = box.size; size.y = 3; box.size = size; } else { BoxCollider box = GetComponent<BoxCollider>(); Vector3 size = box.size; size.y = 0.5f; box.size = size; }
-			if(Arbusto == wm) if(INICIO.SelecUnity3 == wm) { BoxCollider box = GetComponent<BoxCollider>(); Vector3 size = box.size; size.y = 3; box.size = size; } else { BoxCollider box = GetComponent<BoxCollider>(); Vector3 size = box.size; size.y = 0.5f; box.size = size; }
-			if(Madera == wm) if(INICIO.SelecUnity2 == wm) { BoxCollider box = GetComponent<BoxCollider>(); Vector3 size = box.size; size.y = 3; box.size = size; } else { BoxCollider box = GetComponent<BoxCollider>(); Vector3 size = box.size; size.y = 0.5f; box.size = size; }
+			if(MinaHierro) if(INICIO.SelecUnity5) { BoxCollider box = GetComponent<BoxCollider>(); Vector3 size = box.size; size.y = 3; box.size = size; } else { BoxCollider box = GetComponent<BoxCollider>(); Vector3 size = box.size; size.y = 0.5f; box.size = size; }
+			if(MinaOro) if(INICIO.SelecUnity4) { BoxCollider box = GetComponent<BoxCollider>(); Vector3 size = box.size; size.y = 3; box.size = size; } else { BoxCollider box = GetComponent<BoxCollider>(); Vector3 size = box.size; size.y = 0.5f; box.size = size; }
+			if(Arbusto) if(INICIO.SelecUnity3) { BoxCollider box = GetComponent<BoxCollider>(); Vector3 size = box.size; size.y = 3; box.size = size; } else { BoxCollider box = GetComponent<BoxCollider>(); Vector3 size = box.size; size.y = 0.5f; box.size = size; }
+			if(Madera) if(INICIO.SelecUnity2) { BoxCollider box = GetComponent<BoxCollider>(); Vector3 size = box.size; size.y = 3; box.size = size; } else { BoxCollider box = GetComponent<BoxCollider>(); Vector3 size = box.size; size.y = 0.5f; box.size = size; }
 		}
 		if(ZOOM != null)
 		if(INICIO.ZoomXs == 70) ZOOM.SetActive(true);
@@ -519,13 +517,13 @@ public class EnergiaConstruccion : MonoBehaviour
 
 		// The target marker's collider is 6 units high while unit selection is active and 2 units
 		// otherwise.
-		if(OBJETIVO != null && OBJETIVO.GetComponent<BoxCollider>() != null){ if(INICIO.SelecUnity == wm) { BoxCollider box = OBJETIVO.GetComponent<BoxCollider>(); Vector3 size = box.size; size.y = 6; box.size = size; } else { BoxCollider box = OBJETIVO.GetComponent<BoxCollider>(); Vector3 size = box.size; size.y = 2; box.size = size; }}
+		if(OBJETIVO != null && OBJETIVO.GetComponent<BoxCollider>() != null){ if(INICIO.SelecUnity) { BoxCollider box = OBJETIVO.GetComponent<BoxCollider>(); Vector3 size = box.size; size.y = 6; box.size = size; } else { BoxCollider box = OBJETIVO.GetComponent<BoxCollider>(); Vector3 size = box.size; size.y = 2; box.size = size; }}
 		
 		INICIO.MINIT = min;
 		// When every objective enemy is dead, the wave resets. Counts and the spawn budget are
 		// restored, and the clock goes back to 10 minutes (1 minute in Battle). State returns to 0
 		// so the countdown runs again.
-		if(OBJETIVOMision == wm && INICIO.ObjetivoEnemigos <= 0)
+		if(OBJETIVOMision && INICIO.ObjetivoEnemigos <= 0)
 		{
 			Tiemp2 = false;
 			Pas = false;
@@ -553,7 +551,7 @@ public class EnergiaConstruccion : MonoBehaviour
 			// means some building was hit, and 1 means no attack.
 			if(INICIO.STATES == 0)
 			{
-				if(Atacado == wm) if(AtacadoPpal == wm) { Color col = Timer.GetComponent<TextMesh>().color; col.g = 0.1f; Timer.GetComponent<TextMesh>().color = col; }
+				if(Atacado) if(AtacadoPpal) { Color col = Timer.GetComponent<TextMesh>().color; col.g = 0.1f; Timer.GetComponent<TextMesh>().color = col; }
 				else
 				{ Color col = Timer.GetComponent<TextMesh>().color; col.g = 0.6f; Timer.GetComponent<TextMesh>().color = col; }
 				else
@@ -567,27 +565,27 @@ public class EnergiaConstruccion : MonoBehaviour
 			else if(INICIO.STATES == 1)
 			{
 				 Timer.GetComponent<TextMesh>().text = string.Empty;
-				if(GENERADOR == wm)
+				if(GENERADOR)
 				StartCoroutine(GENERAR());
 			}
 		}
 		
-		if(Atacado == wm &&  ARMAS != null &&  !(INICIO.NIVEL <= 5)) ARMAS.SetActive(true);
+		if(Atacado &&  ARMAS != null &&  !(INICIO.NIVEL <= 5)) ARMAS.SetActive(true);
 
-		if(Madera == wm &&  OBJETIVO != null) if(INICIO.SelecUnity2 == wm) OBJETIVO.SetActive(true); else OBJETIVO.SetActive(false);
-		if(Arbusto == wm &&  OBJETIVO != null) if(INICIO.SelecUnity3 == wm) OBJETIVO.SetActive(true); else OBJETIVO.SetActive(false);
-		if(MinaHierro == wm &&  OBJETIVO != null) if(INICIO.SelecUnity5 == wm) OBJETIVO.SetActive(true); else OBJETIVO.SetActive(false);
-		if(MinaOro == wm &&  OBJETIVO != null) if(INICIO.SelecUnity4 == wm) OBJETIVO.SetActive(true); else OBJETIVO.SetActive(false);
+		if(Madera &&  OBJETIVO != null) if(INICIO.SelecUnity2) OBJETIVO.SetActive(true); else OBJETIVO.SetActive(false);
+		if(Arbusto &&  OBJETIVO != null) if(INICIO.SelecUnity3) OBJETIVO.SetActive(true); else OBJETIVO.SetActive(false);
+		if(MinaHierro &&  OBJETIVO != null) if(INICIO.SelecUnity5) OBJETIVO.SetActive(true); else OBJETIVO.SetActive(false);
+		if(MinaOro &&  OBJETIVO != null) if(INICIO.SelecUnity4) OBJETIVO.SetActive(true); else OBJETIVO.SetActive(false);
 		// This has no null check, unlike the resource lines above it, so buildings and walls need
 		// OBJETIVO assigned.
-		if(Edificio == wm || WALL == wm) if(INICIO.SelecUnity == wm) OBJETIVO.SetActive(true); else OBJETIVO.SetActive(false);
+		if(Edificio || WALL) if(INICIO.SelecUnity) OBJETIVO.SetActive(true); else OBJETIVO.SetActive(false);
 
 
 		// A "Muerto" tag removes the object, undoing the Denominacion and ENEMIGOSRestar
 		// increments made in Start. Wood leaves a stump behind.
 		if(this.gameObject.tag == "Muerto")
 		{
-			if(Madera == wm) Instantiate(Tocon, this.gameObject.transform.position, rot);
+			if(Madera) Instantiate(Tocon, this.gameObject.transform.position, rot);
 			INICIO.Denominacion --;
 			INICIO.ENEMIGOSRestar --;
 			Destroy(this.gameObject);
@@ -596,7 +594,6 @@ public class EnergiaConstruccion : MonoBehaviour
 
 	public virtual void OnTriggerEnter (Collider c)
 	{
-		bool by = true;
 		// A weapon hit on anything other than a wall sets Vision to 1000. It also raises the
 		// static Atacado flag, and AtacadoPpal as well when the hit object is the mission
 		// building.
@@ -604,7 +601,7 @@ public class EnergiaConstruccion : MonoBehaviour
 		{
 			if(!WALL)
 			INICIO.Vision = 1000;
-			if(Edificio == by) if(OBJETIVOMision == by) {AtacadoPpal = true; Atacado = true;}else Atacado = true;
+			if(Edificio) if(OBJETIVOMision) {AtacadoPpal = true; Atacado = true;}else Atacado = true;
 		}
 		if(c.tag == "Snow" || c.tag == "Bayas" || c.tag == "Madera" || c.tag == "Gold" || c.tag == "Gain")  if(c.name != "Select") Destroy(c.gameObject);
 		
@@ -632,10 +629,10 @@ public class EnergiaConstruccion : MonoBehaviour
 			// The storage check happens before the gain is added, so stock can pass AlmacenGeneral
 			// by up to the bonus. For example, Gold 99, a cap of 100 and HERRERO 2 give 102. When
 			// storage is full, gathering does no damage either.
-			if(MinaOro == by && c.name == "ARMAG" && INICIO.Gold < INICIO.AlmacenGeneral){ INICIO.Gold +=1 + INICIO.HERRERO; Energia -= 1; INICIO.GoldTemp+=1 + INICIO.HERRERO; BarraTodo.SetActive(true);}
-			else if(MinaHierro == by && c.name == "ARMAG" && INICIO.Iron < INICIO.AlmacenGeneral){ INICIO.Iron +=1 + INICIO.HERRERO; Energia -= 1; INICIO.IronTemp+=1 + INICIO.HERRERO; BarraTodo.SetActive(true);}
-			else if(Madera == by && c.name == "ARMAM" && INICIO.Wood < INICIO.AlmacenGeneral){ INICIO.Wood +=1 + INICIO.CARPINTERO; Energia -= 1; INICIO.WoodTemp+=1 + INICIO.CARPINTERO; BarraTodo.SetActive(true);}
-			else if(Arbusto == by && c.name == "ARMAR" && INICIO.Baya < INICIO.AlmacenGeneral){ INICIO.Baya += 1 + INICIO.ALMACEN ; Energia -= 1; INICIO.BayaTemp += 1 + INICIO.ALMACEN; BarraTodo.SetActive(true);}
+			if(MinaOro && c.name == "ARMAG" && INICIO.Gold < INICIO.AlmacenGeneral){ INICIO.Gold +=1 + INICIO.HERRERO; Energia -= 1; INICIO.GoldTemp+=1 + INICIO.HERRERO; BarraTodo.SetActive(true);}
+			else if(MinaHierro && c.name == "ARMAG" && INICIO.Iron < INICIO.AlmacenGeneral){ INICIO.Iron +=1 + INICIO.HERRERO; Energia -= 1; INICIO.IronTemp+=1 + INICIO.HERRERO; BarraTodo.SetActive(true);}
+			else if(Madera && c.name == "ARMAM" && INICIO.Wood < INICIO.AlmacenGeneral){ INICIO.Wood +=1 + INICIO.CARPINTERO; Energia -= 1; INICIO.WoodTemp+=1 + INICIO.CARPINTERO; BarraTodo.SetActive(true);}
+			else if(Arbusto && c.name == "ARMAR" && INICIO.Baya < INICIO.AlmacenGeneral){ INICIO.Baya += 1 + INICIO.ALMACEN ; Energia -= 1; INICIO.BayaTemp += 1 + INICIO.ALMACEN; BarraTodo.SetActive(true);}
 			// The bar width is the fraction of health left, measured against the starting value
 			// saved in EnergiaTemp.
 			Vector3 scale = this.Barra.transform.localScale; scale.x = Energia/EnergiaTemp; this.Barra.transform.localScale = scale;
@@ -654,15 +651,15 @@ public class EnergiaConstruccion : MonoBehaviour
 			{
 				Energia = 0;
 				Muerto = true;
-				if(Madera == by) Instantiate(Tocon, this.gameObject.transform.position, rot);
+				if(Madera) Instantiate(Tocon, this.gameObject.transform.position, rot);
 				Instantiate(EXPLO, this.gameObject.transform.position, rot);
 				INICIO.ENEMIGOS --;
 
-				if(OBJETIVOMision == by) INICIO.MisOk = true;
+				if(OBJETIVOMision) INICIO.MisOk = true;
 				// A generator destroyed before it finishes removes its unspawned budget from the
 				// objective count. This keeps the objective count reachable.
 				if(!(MaximoGenerado <=0))
-				if(GENERADOR == by) INICIO.ObjetivoEnemigos = (int)(INICIO.ObjetivoEnemigos - MaximoGenerado);
+				if(GENERADOR) INICIO.ObjetivoEnemigos = (int)(INICIO.ObjetivoEnemigos - MaximoGenerado);
 				// The score is 25 times a value from 1 to 29, multiplied by NoPuntua. A NoPuntua
 				// of 0 gives no points.
 				INICIO.Puntos += 25*UnityEngine.Random.Range(1,30) * INICIO.NoPuntua;
@@ -677,7 +674,6 @@ public class EnergiaConstruccion : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator GENERAR ()
 	{
-		bool b = true;
 		if(INICIO.ENEMIGOSRestar >= 50 && !BATTLE) yield break;
 		if(!Pas)
 		{
@@ -686,7 +682,7 @@ public class EnergiaConstruccion : MonoBehaviour
 			// counter Sol is still below the INICIO target. This continues until every type
 			// reaches its target. Each spawn sets TiempoGenerado to 0, so the next batch comes on
 			// the following frame.
-			if(BATTLE == b)
+			if(BATTLE)
 			{
 					// Random.Range with ints excludes the upper bound, so each offset lies between
 					// -9 and 8. Units spread over a square around the generator, not centred on
@@ -794,7 +790,6 @@ public class EnergiaConstruccion : MonoBehaviour
 	{
 
 		if(!OBJETIVOMision) yield break;
-		bool b = true;
 		if(!Tiemp2)
 		{
 			Tiemp2 = true;
@@ -821,7 +816,7 @@ public class EnergiaConstruccion : MonoBehaviour
 			if(Application.loadedLevelName == "Battle") yield return new WaitForSeconds (0.5f);
 			else if(Atacado == false)
 				yield return new WaitForSeconds (1);
-			else if(AtacadoPpal == b) yield return new WaitForSeconds (0.01f);
+			else if(AtacadoPpal) yield return new WaitForSeconds (0.01f);
 			else yield return new WaitForSeconds (0.9f);
 
 			Tiemp2 = false;
