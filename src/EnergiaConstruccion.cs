@@ -688,83 +688,83 @@ public class EnergiaConstruccion : MonoBehaviour
 					// -9 and 8. Units spread over a square around the generator, not centred on
 					// it.
 					if(INICIO.GuerrerosENE > 0 && Sol1 < INICIO.GuerrerosENE){ Sol1++;
-						GameObject objeto5 = Instantiate(SoldadoENE[0], this.gameObject.transform.position, rot);
-						objeto5.SetActive(true);
-						objeto5.transform.Translate(UnityEngine.Random.Range(-9,9),0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
+						GameObject objeto = Instantiate(SoldadoENE[0], this.gameObject.transform.position, rot);
+						objeto.SetActive(true);
+						objeto.transform.Translate(UnityEngine.Random.Range(-9,9),0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
 					if(INICIO.ArquerosENE > 0 && Sol2 < INICIO.ArquerosENE){ Sol2++;
-						GameObject objeto6 = Instantiate(SoldadoENE[1], this.gameObject.transform.position, rot);
-						objeto6.SetActive(true);
-						objeto6.transform.Translate(UnityEngine.Random.Range(-9,9),0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
+						GameObject objeto = Instantiate(SoldadoENE[1], this.gameObject.transform.position, rot);
+						objeto.SetActive(true);
+						objeto.transform.Translate(UnityEngine.Random.Range(-9,9),0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
 					if(INICIO.PikerosENE > 0 && Sol3 < INICIO.PikerosENE){ Sol3++;
-						GameObject objeto7 = Instantiate(SoldadoENE[2], this.gameObject.transform.position, rot);
-						objeto7.SetActive(true);
-						objeto7.transform.Translate(UnityEngine.Random.Range(-9,9),0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
+						GameObject objeto = Instantiate(SoldadoENE[2], this.gameObject.transform.position, rot);
+						objeto.SetActive(true);
+						objeto.transform.Translate(UnityEngine.Random.Range(-9,9),0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
 
 				if(INICIO.HorseENE > 0 && Sol11 < INICIO.HorseENE){ Sol11++;
-				GameObject objeto81 = Instantiate(SoldadoENE[3], this.gameObject.transform.position, rot);
-				objeto81.SetActive(true);
-				objeto81.transform.Translate(UnityEngine.Random.Range(-9,9),0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
+				GameObject objeto = Instantiate(SoldadoENE[3], this.gameObject.transform.position, rot);
+				objeto.SetActive(true);
+				objeto.transform.Translate(UnityEngine.Random.Range(-9,9),0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
 
 
 					if(INICIO.CaballeroENE > 0 && Sol4 < INICIO.CaballeroENE){ Sol4++;
-						GameObject objeto8 = Instantiate(SoldadoENE[4], this.gameObject.transform.position, rot);
-						objeto8.SetActive(true);
-						objeto8.transform.Translate(UnityEngine.Random.Range(-9,9),0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
+						GameObject objeto = Instantiate(SoldadoENE[4], this.gameObject.transform.position, rot);
+						objeto.SetActive(true);
+						objeto.transform.Translate(UnityEngine.Random.Range(-9,9),0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
 
 					if(INICIO.CatapultaENE > 0 && Sol5 < INICIO.CatapultaENE){ Sol5++;
-						GameObject objeto9 = Instantiate(SoldadoENE[5], this.gameObject.transform.position, rot);
-						objeto9.SetActive(true);
-						objeto9.transform.Translate(UnityEngine.Random.Range(-9,9),0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
+						GameObject objeto = Instantiate(SoldadoENE[5], this.gameObject.transform.position, rot);
+						objeto.SetActive(true);
+						objeto.transform.Translate(UnityEngine.Random.Range(-9,9),0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
 					if(INICIO.Mago1ENE > 0 && Sol6 < INICIO.Mago1ENE){ Sol6++;
-						GameObject objeto61 = Instantiate(SoldadoENE[6], this.gameObject.transform.position, rot);
-						objeto61.SetActive(true);
-						objeto61.transform.Translate(UnityEngine.Random.Range(-9,9),0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
+						GameObject objeto = Instantiate(SoldadoENE[6], this.gameObject.transform.position, rot);
+						objeto.SetActive(true);
+						objeto.transform.Translate(UnityEngine.Random.Range(-9,9),0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
 
 					if(INICIO.Caballero2ENE > 0 && Sol7 < INICIO.Caballero2ENE){ Sol7++;
-						GameObject objeto62 = Instantiate(SoldadoENE[7], this.gameObject.transform.position, rot);
-						objeto62.SetActive(true);
-						objeto62.transform.Translate(UnityEngine.Random.Range(-9,9),0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
+						GameObject objeto = Instantiate(SoldadoENE[7], this.gameObject.transform.position, rot);
+						objeto.SetActive(true);
+						objeto.transform.Translate(UnityEngine.Random.Range(-9,9),0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
 
 					if(INICIO.CannonENE > 0 && Sol8 < INICIO.CannonENE){ Sol8++;
-						GameObject objeto63 = Instantiate(SoldadoENE[8], this.gameObject.transform.position, rot);
-						objeto63.SetActive(true);
-						objeto63.transform.Translate(UnityEngine.Random.Range(-9,9),0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
+						GameObject objeto = Instantiate(SoldadoENE[8], this.gameObject.transform.position, rot);
+						objeto.SetActive(true);
+						objeto.transform.Translate(UnityEngine.Random.Range(-9,9),0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
 					if(INICIO.AssasinENE > 0 && Sol9 < INICIO.AssasinENE){ Sol9++;
-						GameObject objeto64 = Instantiate(SoldadoENE[9], this.gameObject.transform.position, rot);
-						objeto64.SetActive(true);
-						objeto64.transform.Translate(UnityEngine.Random.Range(-9,9),0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
+						GameObject objeto = Instantiate(SoldadoENE[9], this.gameObject.transform.position, rot);
+						objeto.SetActive(true);
+						objeto.transform.Translate(UnityEngine.Random.Range(-9,9),0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
 
 					if(INICIO.Mago2ENE > 0 && Sol10 < INICIO.Mago2ENE){ Sol10++;
-						GameObject objeto65 = Instantiate(SoldadoENE[10], this.gameObject.transform.position, rot);
-						objeto65.SetActive(true);
-						objeto65.transform.Translate(UnityEngine.Random.Range(-9,9),0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
+						GameObject objeto = Instantiate(SoldadoENE[10], this.gameObject.transform.position, rot);
+						objeto.SetActive(true);
+						objeto.transform.Translate(UnityEngine.Random.Range(-9,9),0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
 
 					// One titan counter is spent per pass. The prefab comes from SoldadoENE slots
 					// 11 to 14, chosen by TitanOnENE. A TitanOnENE value outside 0 to 3 still uses
 					// up the counter but spawns nothing.
 					if(INICIO.TitanENE > 0 && Sol12 < INICIO.TitanENE){ Sol12++; 
 						if(INICIO.TitanOnENE == 0) {
-						GameObject objeto543 = Instantiate(SoldadoENE[11], this.gameObject.transform.position, rot);
-						objeto543.SetActive(true);
-						objeto543.transform.Translate(-12,0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
+						GameObject objeto = Instantiate(SoldadoENE[11], this.gameObject.transform.position, rot);
+						objeto.SetActive(true);
+						objeto.transform.Translate(-12,0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
 						if(INICIO.TitanOnENE == 1) {
-						GameObject objeto544 = Instantiate(SoldadoENE[12], this.gameObject.transform.position, rot);
-						objeto544.SetActive(true);
-						objeto544.transform.Translate(-12,0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
+						GameObject objeto = Instantiate(SoldadoENE[12], this.gameObject.transform.position, rot);
+						objeto.SetActive(true);
+						objeto.transform.Translate(-12,0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
 						if(INICIO.TitanOnENE == 2) {
-						GameObject objeto546 = Instantiate(SoldadoENE[13], this.gameObject.transform.position, rot);
-						objeto546.SetActive(true);
-						objeto546.transform.Translate(-12,0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
+						GameObject objeto = Instantiate(SoldadoENE[13], this.gameObject.transform.position, rot);
+						objeto.SetActive(true);
+						objeto.transform.Translate(-12,0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
 						if(INICIO.TitanOnENE == 3) {
-						GameObject objeto547 = Instantiate(SoldadoENE[14], this.gameObject.transform.position, rot);
-						objeto547.SetActive(true);
-						objeto547.transform.Translate(-12,0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
+						GameObject objeto = Instantiate(SoldadoENE[14], this.gameObject.transform.position, rot);
+						objeto.SetActive(true);
+						objeto.transform.Translate(-12,0, UnityEngine.Random.Range(-9,9)); TiempoGenerado = 0;}
 					}
 			}
-			else { GameObject objeto4 = Instantiate(SoldadoENE[UnityEngine.Random.Range(0, Maximus)], this.gameObject.transform.position , rot);
+			else { GameObject objeto = Instantiate(SoldadoENE[UnityEngine.Random.Range(0, Maximus)], this.gameObject.transform.position , rot);
 				// Each comparison draws a new random number. The sides come out with probabilities
 				// of 1/4 (z -12), 3/16 (x +12), 9/64 (z +12) and 27/64 (x -12).
-				if(UnityEngine.Random.Range(1,5) == 1) objeto4.transform.Translate(UnityEngine.Random.Range(-9,9), 0, -12); else if(UnityEngine.Random.Range(1,5) == 2) objeto4.transform.Translate(12, 0, UnityEngine.Random.Range(-9,9)); else if(UnityEngine.Random.Range(1,5) == 3)objeto4.transform.Translate(UnityEngine.Random.Range(-9,9), 0, 12); else objeto4.transform.Translate(-12, 0, UnityEngine.Random.Range(-9,9));}
+				if(UnityEngine.Random.Range(1,5) == 1) objeto.transform.Translate(UnityEngine.Random.Range(-9,9), 0, -12); else if(UnityEngine.Random.Range(1,5) == 2) objeto.transform.Translate(12, 0, UnityEngine.Random.Range(-9,9)); else if(UnityEngine.Random.Range(1,5) == 3)objeto.transform.Translate(UnityEngine.Random.Range(-9,9), 0, 12); else objeto.transform.Translate(-12, 0, UnityEngine.Random.Range(-9,9));}
 			INICIO.ENEMIGOS ++;
 			// MaximoGenerado counts the spawns left for this generator. When it reaches zero or
 			// below, GENERADOR turns off and Update stops calling this method.
