@@ -2017,10 +2017,9 @@ public class DesactivaCompra : MonoBehaviour
 		if(INICIO.Wood >= 120 && INICIO.Iron >= 70 && INICIO.Gold >= 35 && INICIO.Pincho >= 1)
 		{
 			INICIO.Puntos += 10;
-			int b = default(int);
 			// Only the first NIVEL * 2 slots of MUROS are searched, capped at 48. For example,
 			// NIVEL 5 searches slots 0 to 9, and NIVEL 30 searches slots 0 to 47.
-			b = (int)(INICIO.NIVEL * 2);
+			int b = (int)(INICIO.NIVEL * 2);
 			if(INICIO.NIVEL * 2 >= 48)
 			{
 				b = 48;
