@@ -12,7 +12,7 @@ public class DesactivaCompra : MonoBehaviour
 	public GameObject Barracas;
 	private int IND;
 	private int ss;
-	private int a;
+	private int PrecioAlmacen;
 	public GameObject[] Comprados;
 
 	public virtual void Start()
@@ -1309,16 +1309,16 @@ public class DesactivaCompra : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Extends storage by charging the same amount a of both wood and iron.
+	/// Extends storage by charging the same amount PrecioAlmacen of both wood and iron.
 	/// </summary>
 	public virtual void ComporaEspacioAlmacen()
 	{
-		if(INICIO.Wood >= a && INICIO.Iron >= a)
+		if(INICIO.Wood >= PrecioAlmacen && INICIO.Iron >= PrecioAlmacen)
 		{
 			INICIO.Puntos += 23;
 			INICIO.NAlm += 1;
-			INICIO.Wood -= a;
-			INICIO.Iron -= a;
+			INICIO.Wood -= PrecioAlmacen;
+			INICIO.Iron -= PrecioAlmacen;
 			// Storage grows with NIVEL. For example, NIVEL 2 adds 33 * 5 = 165 to AlmacenGeneral.
 			INICIO.AlmacenGeneral = (int)(INICIO.AlmacenGeneral + 33 * (INICIO.NIVEL + 3));
 		}
@@ -2019,21 +2019,21 @@ public class DesactivaCompra : MonoBehaviour
 			INICIO.Puntos += 10;
 			// Only the first NIVEL * 2 slots of MUROS are searched, capped at 48. For example,
 			// NIVEL 5 searches slots 0 to 9, and NIVEL 30 searches slots 0 to 47.
-			int b = (int)(INICIO.NIVEL * 2);
+			int limite = (int)(INICIO.NIVEL * 2);
 			if(INICIO.NIVEL * 2 >= 48)
 			{
-				b = 48;
+				limite = 48;
 			}
-			for(int c = 0; c < b; c++)
+			for(int i = 0; i < limite; i++)
 			{
-				// The first wall slot still at 0 is taken. Setting c to 48 ends the loop after
-				// that one purchase, since b never exceeds 48. So each call places at most one
+				// The first wall slot still at 0 is taken. Setting i to 48 ends the loop after
+				// that one purchase, since limite never exceeds 48. So each call places at most one
 				// wall segment.
-				if(INICIO.MUROS[c] == 0)
+				if(INICIO.MUROS[i] == 0)
 				{
-					INICIO.MUROS[c] = 1;
-					c = 48;
-					// Resources are charged only inside this branch. If every slot up to b is
+					INICIO.MUROS[i] = 1;
+					i = 48;
+					// Resources are charged only inside this branch. If every slot up to limite is
 					// already 1, nothing is deducted.
 					INICIO.Wood -= 120;
 					INICIO.Gold -= 35;
