@@ -59,7 +59,6 @@ public bool Edificio;          /// Indicate if its a town
 	
         // An ID of N-1 is taken from the clone name "Muro N(Clone)". Any other name keeps the
         // inspector ID, and INICIO.MUROS is indexed with it when the wall is destroyed.
-        bool sw = true;
 		                                /// each wall have a ID number for identify them
 		if (gameObject.name == "Muro 1(Clone)") {
 			ID=0;}
@@ -232,7 +231,7 @@ public bool Edificio;          /// Indicate if its a town
 
 		// Every object that is not Edificio, walls included, gets the larger 175-per-level bonus.
 		// EnergiaTemp keeps the full health used for the bar ratio.
-		if (Edificio==sw)
+		if (Edificio)
 		{
 			Energia+= 25* (INICIO.CENTROCIUDAD+1);    /// the amount of healt depend of the level of the center building 
 			EnergiaTemp=Energia;
@@ -247,7 +246,7 @@ public bool Edificio;          /// Indicate if its a town
 
 
 
-		if (MURO==sw)
+		if (MURO)
 		{
 			
 			// For a wall, this adds to the bonus above. Example: base 5, CENTROCIUDAD 2 and Pincho
@@ -283,11 +282,9 @@ INICIO.DenominacionPlayer++;
 	public virtual void Update ()
 	{
 
-		bool sw=true;
-
 		// Only the object named CargaPlayers reads MEJOR, and it clears the flag, so the boost
 		// applies once. EnergiaTemp rises too, keeping the bar ratio consistent.
-		if (INICIO.MEJOR==sw && gameObject.name=="CargaPlayers")   //// Statue of miracles
+		if (INICIO.MEJOR && gameObject.name=="CargaPlayers")   //// Statue of miracles
 		{
 
 			Energia+= 175* (INICIO.CENTROCIUDAD+1);    
@@ -303,7 +300,7 @@ INICIO.DenominacionPlayer++;
 		}
 
       // While resetting or destroyed, the watchtower step below is skipped.
-      if (INICIO.Reset==sw || Energia<=0)
+      if (INICIO.Reset || Energia<=0)
 		{
 		return;
 		}
@@ -323,7 +320,6 @@ INICIO.DenominacionPlayer++;
 	{
 
        
-		bool tb=true;
 
 		// Damage per hit is 1 for ARMAEne, 2 for ARMAEne2 and 11 for ARMABolaEXPene(Clone).
 		if (c.name== "ARMAEne" || c.name=="ARMAEne2"  || c.name== "ARMABolaEXPene(Clone)") {
@@ -420,7 +416,7 @@ INICIO.DenominacionPlayer++;
 
 				GameObject explosion=Instantiate(EXPLO,gameObject.transform.position,rot) as GameObject;
                 
-				if (MURO==tb)          /// this is for "tell" the system that the walls are destroyed, so when 
+				if (MURO)          /// this is for "tell" the system that the walls are destroyed, so when 
 										///the player reach the finish time.... and he lose... the player will not be charged 
 				{					      //for use walls (in the battle, the walls are normal because the centro building..
 

@@ -58,11 +58,10 @@ public class EnemigoBeta : MonoBehaviour
 	// Use this for initialization
 	public virtual IEnumerator Start()
 	{
-		bool sw = true;
 		this.agent = this.GetComponent<NavMeshAgent>();
 
 		// A rider drives the navigation agent of its horse object instead of its own.
-		if(this.Horse == sw)
+		if(this.Horse)
 		this.agent = CABALLO.GetComponent<NavMeshAgent>();
 
 		if(this.ArqueroTorre == false)
@@ -103,17 +102,17 @@ public class EnemigoBeta : MonoBehaviour
 		Analisis();
 
 		// Later flags win: a unit that is both archer and cannon gets 40.
-		if(Horse == sw)
+		if(Horse)
 		Distancia = 3;
-		if(ArqueroTorre == sw)
+		if(ArqueroTorre)
 		Distancia = 20;
-		if(Caballo == sw)
+		if(Caballo)
 		Distancia = 5;
-		if(Arquero == sw)
+		if(Arquero)
 		Distancia = 20;
-		if(Catapulta  == sw)
+		if(Catapulta)
 		Distancia = 50;
-		if(Cannon == sw)
+		if(Cannon)
 		Distancia = 40;
 		
 	}
@@ -121,15 +120,14 @@ public class EnemigoBeta : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update ()
 	{
-		bool ti = true;
-		if(INICIO.STOPTodo == ti)
+		if(INICIO.STOPTodo)
 		this.gameObject.SetActive(false);
 		else
-		if(Horse == ti)
+		if(Horse)
 		Anix.SetInteger("Estados",((EnemigoBeta)CABALLO.GetComponent(  typeof(  EnemigoBeta  )  )).Estados);
 		else
 		{
-			if(this.agent.enabled == ti)
+			if(this.agent.enabled)
 			this.agent.speed = Vel * VelNul;
 
 			if(Application.loadedLevelName == "Battle")
@@ -137,14 +135,14 @@ public class EnemigoBeta : MonoBehaviour
 
 
 			if(OBJETIVO != null)
-			if(INICIO.SelecUnity == ti)
+			if(INICIO.SelecUnity)
 			OBJETIVO.SetActive(true);
 			else
 			OBJETIVO.SetActive(false);
 
 			if(OBJETIVO != null)
 			if(  OBJETIVO.GetComponent(  typeof(  BoxCollider  )  ) != null  )
-			if(INICIO.SelecUnity == ti)
+			if(INICIO.SelecUnity)
 			{
 				int b = 6;
 				Vector3 c = ((BoxCollider)OBJETIVO.GetComponent(  typeof(  BoxCollider  )  )).size;
@@ -161,14 +159,14 @@ public class EnemigoBeta : MonoBehaviour
 
 			}
 
-			if(EnergiaConstruccion.Atacado == ti)
+			if(EnergiaConstruccion.Atacado)
 			{
 				Vision = 100;
 				INICIO.Vision = 1000;
 			}
 
 			// Dead units and a reset stop all movement logic here.
-			if(INICIO.Reset == ti || Energia <= 0)
+			if(INICIO.Reset || Energia <= 0)
 			return;
 
 					if(ObjTemp == null)
@@ -187,10 +185,10 @@ public class EnemigoBeta : MonoBehaviour
 						// the shared vision bonus.
 						if(Vector3.Distance(ObjTemp.transform.position , transform.position) <= Vision  + INICIO.Vision)
 						{
-							if(this.agent.enabled == ti && Horse == false && this.ArqueroTorre == false)
+							if(this.agent.enabled && Horse == false && this.ArqueroTorre == false)
 							this.agent.destination = ObjTemp.transform.position;
 						
-							if(Corre == ti)
+							if(Corre)
 							{
 								// Walks when farther than 6 plus its attack distance, and
 								// schedules an occasional rest.
@@ -201,7 +199,7 @@ public class EnemigoBeta : MonoBehaviour
 									VelNul = 1;
 									StartCoroutine(this.Relax());
 								}
-								if(!(Vector3.Distance(ObjTemp.transform.position ,transform.position) < 6  + Distancia ) && NoAnda == ti)
+								if(!(Vector3.Distance(ObjTemp.transform.position ,transform.position) < 6  + Distancia ) && NoAnda)
 								{
 									Estados = 0;
 									Anix.SetInteger("Estados" , 0);
@@ -215,7 +213,7 @@ public class EnemigoBeta : MonoBehaviour
 
 								// Cannons and catapults stop firing when the target is closer than
 								// 20.
-								if((Cannon == ti || Catapulta == ti) && Vector3.Distance(ObjTemp.transform.position ,transform.position) < 20)
+								if((Cannon || Catapulta) && Vector3.Distance(ObjTemp.transform.position ,transform.position) < 20)
 								{
 									Estados = 0;
 									Anix.SetInteger("Estados" , 0);
@@ -264,7 +262,6 @@ public class EnemigoBeta : MonoBehaviour
 	/// </summary>
 	public virtual void Analisis()
 	{
-		bool b = true;
 		
 		if(Selec == false)
 		Obj = UnityEngine.Random.Range(0, INICIO.DenominacionPlayer);
@@ -274,7 +271,7 @@ public class EnemigoBeta : MonoBehaviour
 		Selec = false;
 		// Only the first enemy to see the shared flag starts the delayed retarget, since it is
 		// cleared right after.
-		if(INICIO.AnalizaEnemigos == b)
+		if(INICIO.AnalizaEnemigos)
 		StartCoroutine(EsperaDistancia());
 		INICIO.AnalizaEnemigos = false;
 				agent.obstacleAvoidanceType = ObstacleAvoidanceType.HighQualityObstacleAvoidance;

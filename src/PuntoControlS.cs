@@ -33,15 +33,14 @@ public class PuntoControlS : MonoBehaviour
     {
         // Update polls the INICIO flags once per frame. Salvar and Cargar are cleared before Save
         // and Load run, so each fires once per request, even when Load throws on a bad file.
-        bool b = true;
-        if (INICIO.Salvar == b) {
+        if (INICIO.Salvar) {
             // Fixes the file name at Potk9.sys, the only name Load reads.
             id = 9;
             INICIO.Salvar = false;
             Save ();
         }
 
-        if (INICIO.Cargar == b) {
+        if (INICIO.Cargar) {
             INICIO.Cargar = false;
             Load ();
         }
