@@ -414,7 +414,7 @@ INICIO.DenominacionPlayer++;
 					INICIO.MisOk2=true;
 				}
 
-				GameObject explosion=Instantiate(EXPLO,gameObject.transform.position,rot) as GameObject;
+				GameObject explosion=Instantiate(EXPLO,gameObject.transform.position,rot);
                 
 				if (MURO)          /// this is for "tell" the system that the walls are destroyed, so when 
 										///the player reach the finish time.... and he lose... the player will not be charged 

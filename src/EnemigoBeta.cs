@@ -94,7 +94,7 @@ public class EnemigoBeta : MonoBehaviour
 			 transform.rotation = g;
 		}
 
-		this.Anix = (Animator) this.GetComponent(typeof(Animator));
+		this.Anix = this.GetComponent<Animator>();
 		this.Estados = 0;
 		this.Anix.SetInteger("Estados" , 0);
 		// Waits briefly before choosing the first target.
@@ -124,7 +124,7 @@ public class EnemigoBeta : MonoBehaviour
 		this.gameObject.SetActive(false);
 		else
 		if(Horse)
-		Anix.SetInteger("Estados",((EnemigoBeta)CABALLO.GetComponent(  typeof(  EnemigoBeta  )  )).Estados);
+		Anix.SetInteger("Estados",CABALLO.GetComponent<EnemigoBeta>().Estados);
 		else
 		{
 			if(this.agent.enabled)
@@ -145,17 +145,17 @@ public class EnemigoBeta : MonoBehaviour
 			if(INICIO.SelecUnity)
 			{
 				int b = 6;
-				Vector3 c = ((BoxCollider)OBJETIVO.GetComponent(  typeof(  BoxCollider  )  )).size;
+				Vector3 c = OBJETIVO.GetComponent<BoxCollider>().size;
 				float d =  c.y = b;
-				((BoxCollider)OBJETIVO.GetComponent(  typeof(  BoxCollider  )  )).size = c;
+				OBJETIVO.GetComponent<BoxCollider>().size = c;
 
 			}
 			else
 			{
 				int f = 2;
-				Vector3 g = ((BoxCollider)OBJETIVO.GetComponent(  typeof(  BoxCollider  )  )).size;
+				Vector3 g = OBJETIVO.GetComponent<BoxCollider>().size;
 				float e =  g.y = f;
-				((BoxCollider)OBJETIVO.GetComponent(  typeof(  BoxCollider  )  )).size = g;
+				OBJETIVO.GetComponent<BoxCollider>().size = g;
 
 			}
 
@@ -360,7 +360,7 @@ public class EnemigoBeta : MonoBehaviour
 							Energia = 0;
 							Muerto = true;
 							if(this.Horse == false) INICIO.ENEMIGOS -- ;
-							GameObject p = Instantiate(EXPLO , this.gameObject.transform.position , rot) as GameObject;
+							GameObject p = Instantiate(EXPLO , this.gameObject.transform.position , rot);
 							if(this.Horse == false) INICIO.ENEMIGOSRestar -- ;
 							if(INICIO.Refuerzos == false && this.Horse == false)
 							INICIO.ObjetivoEnemigos --;
