@@ -77,10 +77,9 @@ public class EnemigoBeta : MonoBehaviour
 			INICIO.ENEMIGOSRestar ++ ;
 			INICIO.Denominacion ++ ;
 		}
-		int b = 0;
-		Vector3 c = this.transform.position;
-		float d =  c.y = b;
-		this.transform.position = c;
+		Vector3 posicion = this.transform.position;
+		posicion.y = 0;
+		this.transform.position = posicion;
 
 
 		this.BarraTodo.SetActive(false);
@@ -88,10 +87,9 @@ public class EnemigoBeta : MonoBehaviour
 		this.EnergiaTemp = this.Energia;
 		if(this.Horse == false)
 		{
-			float f = UnityEngine.Random.Range(0,3.9f);
-			Quaternion g = this.transform.rotation;
-			 g.y = f;
-			 transform.rotation = g;
+			Quaternion rotacion = this.transform.rotation;
+			 rotacion.y = UnityEngine.Random.Range(0,3.9f);
+			 transform.rotation = rotacion;
 		}
 
 		this.Anix = this.GetComponent<Animator>();
@@ -144,18 +142,16 @@ public class EnemigoBeta : MonoBehaviour
 			if(  OBJETIVO.GetComponent(  typeof(  BoxCollider  )  ) != null  )
 			if(INICIO.SelecUnity)
 			{
-				int b = 6;
-				Vector3 c = OBJETIVO.GetComponent<BoxCollider>().size;
-				float d =  c.y = b;
-				OBJETIVO.GetComponent<BoxCollider>().size = c;
+				Vector3 medida = OBJETIVO.GetComponent<BoxCollider>().size;
+				medida.y = 6;
+				OBJETIVO.GetComponent<BoxCollider>().size = medida;
 
 			}
 			else
 			{
-				int f = 2;
-				Vector3 g = OBJETIVO.GetComponent<BoxCollider>().size;
-				float e =  g.y = f;
-				OBJETIVO.GetComponent<BoxCollider>().size = g;
+				Vector3 medida = OBJETIVO.GetComponent<BoxCollider>().size;
+				medida.y = 2;
+				OBJETIVO.GetComponent<BoxCollider>().size = medida;
 
 			}
 
@@ -227,16 +223,14 @@ public class EnemigoBeta : MonoBehaviour
 										// zeroed so the unit stays upright.
 										transform.LookAt(ObjTemp.transform);
 
-										int h = 0;
-										Quaternion i = transform.rotation;
-										 i.x = h;
-										transform.rotation = i;
+										Quaternion rotacion = transform.rotation;
+										 rotacion.x = 0;
+										transform.rotation = rotacion;
 
 
-										int j = 0;
-										Quaternion k = transform.rotation;
-										 k.z = j;
-										transform.rotation = k;
+										rotacion = transform.rotation;
+										 rotacion.z = 0;
+										transform.rotation = rotacion;
 
 										}
 									Estados = 2;
@@ -327,15 +321,13 @@ public class EnemigoBeta : MonoBehaviour
 							ObjTemp = c.gameObject;
 							this.transform.LookAt(ObjTemp.transform);
 								
-									int h = 0;
-									Quaternion i = this.transform.rotation;
-									 i.x = h;
-									 transform.rotation = i;
+									Quaternion rotacion = this.transform.rotation;
+									 rotacion.x = 0;
+									 transform.rotation = rotacion;
 									
-									int j = 0;
-									Quaternion k = this.transform.rotation;
-									k.z = j;
-									this.transform.rotation = k;
+									rotacion = this.transform.rotation;
+									rotacion.z = 0;
+									this.transform.rotation = rotacion;
 
 							}
 						Energia = Energia - 1 - INICIO.Sword;
@@ -345,10 +337,9 @@ public class EnemigoBeta : MonoBehaviour
 					BarraTodo.SetActive(true);
 							
 					// Bar width is current over starting health, e.g. 3 of 10 gives 0.3.
-					float z = Energia / EnergiaTemp;
-					Vector3 x = this.Barra.transform.localScale;
-				 	x.x = z;
-				this.Barra.transform.localScale = x;
+					Vector3 escala = this.Barra.transform.localScale;
+				 	escala.x = Energia / EnergiaTemp;
+				this.Barra.transform.localScale = escala;
 							
 				Vision = 100;
 				INICIO.Vision = 1000;
@@ -360,7 +351,7 @@ public class EnemigoBeta : MonoBehaviour
 							Energia = 0;
 							Muerto = true;
 							if(this.Horse == false) INICIO.ENEMIGOS -- ;
-							GameObject p = Instantiate(EXPLO , this.gameObject.transform.position , rot);
+							GameObject explosion = Instantiate(EXPLO , this.gameObject.transform.position , rot);
 							if(this.Horse == false) INICIO.ENEMIGOSRestar -- ;
 							if(INICIO.Refuerzos == false && this.Horse == false)
 							INICIO.ObjetivoEnemigos --;
