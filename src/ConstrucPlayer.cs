@@ -209,16 +209,16 @@ public bool Edificio;          /// Indicate if its a town
 		if (!MURO)
 		{
 			
-			Vector3 a = transform.position;     /////Normal buildings are '4.6'
-			a.y = 4.6f;
-			transform.position = a;		//////  in the 'Y' axis for they floar the ground
+			Vector3 posicion = transform.position;     /////Normal buildings are '4.6'
+			posicion.y = 4.6f;
+			transform.position = posicion;		//////  in the 'Y' axis for they floar the ground
 
 		}else
 		{
 
-			Vector3 g = transform.position;     /////walls are '5'
-			g.y = 5;
-			transform.position = g;	////// in the 'Y' axis
+			Vector3 posicion = transform.position;     /////walls are '5'
+			posicion.y = 5;
+			transform.position = posicion;	////// in the 'Y' axis
 
 		}
 
@@ -336,10 +336,9 @@ INICIO.DenominacionPlayer++;
 			BarraTodo.SetActive(true);
 			// The bar width is current health over full health. Example: 280 of 560 gives half
 			// width.
-			float a =Energia/EnergiaTemp;        
-			Vector3 v=Barra.transform.localScale;
-			v.x=a;
-			Barra.transform.localScale = v;   /// This control the avaiable healt of buildings
+			Vector3 escala=Barra.transform.localScale;
+			escala.x=Energia/EnergiaTemp;
+			Barra.transform.localScale = escala;   /// This control the avaiable healt of buildings
 
 
 			// In the Battle scene, each hit moves one unit of each resource the player still has
@@ -435,14 +434,12 @@ INICIO.DenominacionPlayer++;
 
 			ObjTemp=c.gameObject;
 			transform.LookAt (ObjTemp.transform);
-			int a=0;
-			Quaternion v=transform.rotation;
-			v.x=a;
-			transform.rotation=v;
-			int b=0;
-			Quaternion s=transform.rotation;			///Rotate the building so the player can see that hes attacking this (so smart)
-			s.z=b;
-			transform.rotation=s;
+			Quaternion rotacion=transform.rotation;
+			rotacion.x=0;
+			transform.rotation=rotacion;
+			rotacion=transform.rotation;			///Rotate the building so the player can see that hes attacking this (so smart)
+			rotacion.z=0;
+			transform.rotation=rotacion;
 		}
 
 
