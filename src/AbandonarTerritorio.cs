@@ -158,8 +158,8 @@ public class AbandonarTerritorio : MonoBehaviour {
 
 		A.SetActive (false);
 		// MUROS must hold at least 48 entries.
-		for (int xz = 0; xz < 48; xz++)
-			INICIO.MUROS [xz] = 0;
+		for (int i = 0; i < 48; i++)
+			INICIO.MUROS [i] = 0;
 		Application.LoadLevel ("Ciudad");
 	
 	}

@@ -51,13 +51,13 @@ public class PlayerPos : MonoBehaviour
 		
 		// Elementos/25 becomes the blue channel of the row tint; 25 elements gives full blue, and
 		// the row for the local player overrides it below.
-		var n = INICIO.Elementos/25;
+		var azul = INICIO.Elementos/25;
 		
 		
 		
-		Color c = GetComponent<Image>().color;
-		c.b = n;
-		GetComponent<Image>().color = c;
+		Color color = GetComponent<Image>().color;
+		color.b = azul;
+		GetComponent<Image>().color = color;
         
 		pos = INICIO.FLAGRanking;
        
@@ -74,15 +74,15 @@ public class PlayerPos : MonoBehaviour
 			OJOs.SetActive(false);
 			ATACK.SetActive(false);		
 		    INICIO.RankingPos = INI.Cambia2;
-            Color g = GetComponent<Image>().color;
-            g.b = 0;
-		    GetComponent<Image>().color = g;	
-		    Color r = GetComponent<Image>().color;
-		    r.r = 0.5f;
-		    GetComponent<Image>().color = r;	
-            Color x = GetComponent<Image>().color;
-            x.g = 1;
-		    GetComponent<Image>().color = x;	
+            color = GetComponent<Image>().color;
+            color.b = 0;
+		    GetComponent<Image>().color = color;	
+		    color = GetComponent<Image>().color;
+		    color.r = 0.5f;
+		    GetComponent<Image>().color = color;	
+            color = GetComponent<Image>().color;
+            color.g = 1;
+		    GetComponent<Image>().color = color;	
             GetComponent<Animator>().enabled = true;		
 		}
         
