@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.IO;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -44,7 +43,7 @@ public class ChatRead : MonoBehaviour
         {
             Read = true;
             User = "Chat1.txt";
-            www = new WWW(RuntimeServices.op_Addition("http://www.chatserver.example/EAW2Chat/", User));
+            www = new WWW("http://www.chatserver.example/EAW2Chat/" + User);
             yield return www;
             // Extra delay after the download finishes before touching files.
             yield return new WaitForSeconds(3);
@@ -53,7 +52,7 @@ public class ChatRead : MonoBehaviour
             Ruta = Path.Combine(Application.persistentDataPath, "Pmaore1/");
             INICIO.TextoChat = www.text;
             // The local chat file is replaced wholesale with the downloaded text.
-            File.WriteAllText(RuntimeServices.op_Addition(Ruta, User), www.text);
+            File.WriteAllText(Ruta + User, www.text);
         }
         
     }
@@ -66,16 +65,16 @@ public class ChatRead : MonoBehaviour
     public virtual void AddText()
     {
         // Empty input posts nothing and leaves the flags as they are.
-        if (((InputField)Nuevotext.GetComponent(typeof(InputField))).text == string.Empty)
+        if (Nuevotext.GetComponent<InputField>().text == string.Empty)
             return ;
         
         // Marks a pending upload, which also stops READ from starting.
         INICIO.ChatSube = true;
         // New message is appended after a blank line as "player:" on its own line, then the text.
-        INICIO.TextoChat = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(INICIO.TextoChat, "\n"), "\n"), INICIO.MiPlayerON), ":\n"), ((InputField)Nuevotext.GetComponent(typeof(InputField))).text);
-        ((InputField)Nuevotext.GetComponent(typeof(InputField))).text = string.Empty;
-        File.WriteAllText(RuntimeServices.op_Addition(Application.persistentDataPath, "/Pmaore1/Chat1.txt"), INICIO.TextoChat);
-        ((TextMesh)yextoup.GetComponent(typeof(TextMesh))).text = "OK";
+        INICIO.TextoChat = INICIO.TextoChat + "\n" + "\n" + INICIO.MiPlayerON + ":\n" + Nuevotext.GetComponent<InputField>().text;
+        Nuevotext.GetComponent<InputField>().text = string.Empty;
+        File.WriteAllText(Application.persistentDataPath + "/Pmaore1/Chat1.txt", INICIO.TextoChat);
+        yextoup.GetComponent<TextMesh>().text = "OK";
     }
     
     public virtual void Main()
