@@ -27,7 +27,6 @@ public class Conexion : MonoBehaviour
 
     public virtual void Update ()
 	{
-		 bool b=true;
 
 		if (!spe) {
 			return;
@@ -40,7 +39,7 @@ public class Conexion : MonoBehaviour
         StartCoroutine (conect());
             // A request from Conect forces an extra check on the next frame, outside the timed
             // cycle.
-            if (Reini == b)
+            if (Reini)
 			{
                 StartCoroutine (CheckForInternetConnection ());
                 Reini = false;

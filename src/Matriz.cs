@@ -37,10 +37,8 @@ public class Matriz : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void ANALISIS()
     {
-        object tmp0 = INI.MiPlayerNew;
         // Coerces a non-string name to string before it becomes the active player name.
-        if (tmp0 as string == null) tmp0 = RuntimeServices.Coerce(tmp0, typeof(string));
-        INICIO.MiPlayerON = (string)tmp0;
+        INICIO.MiPlayerON = INI.MiPlayerNew;
         // Password is "00" followed by 7 or 8 digits, e.g. SecureRange giving 1234567 yields
         // "001234567".
         INICIO.PASS = RuntimeServices.op_Addition(Convert.ToString("00"), SecureRange(1000000, 99999999));

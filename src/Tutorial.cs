@@ -23,8 +23,7 @@ public class Tutorial : MonoBehaviour
 
     public virtual void Update()
     {
-        var yes = true;
-        if (Application.loadedLevelName == "Escena1" && GO == yes)
+        if (Application.loadedLevelName == "Escena1" && GO)
         {
             // Each frame advances at most one step, and Tuto indexes tutos, so the array needs at
             // least ten panels. Step 0 needs no pause because Start already froze play.
@@ -46,7 +45,7 @@ public class Tutorial : MonoBehaviour
                 INICIO.Tuto++;
                 tutos[2].SetActive(true);
             }
-            else if (INICIO.Tuto == 3 && INICIO.CIUDADELA == yes)
+            else if (INICIO.Tuto == 3 && INICIO.CIUDADELA)
             {
                 Time.timeScale = 0f;
                 INICIO.Tuto++;
@@ -58,7 +57,7 @@ public class Tutorial : MonoBehaviour
                 INICIO.Tuto++;
                 tutos[4].SetActive(true);
             }
-            else if (INICIO.Tuto == 5 && INICIO.CIUDADELA == yes)
+            else if (INICIO.Tuto == 5 && INICIO.CIUDADELA)
             {
                 Time.timeScale = 0f;
                 INICIO.Tuto++;
@@ -70,7 +69,7 @@ public class Tutorial : MonoBehaviour
                 INICIO.Tuto++;
                 tutos[6].SetActive(true);
             }
-            else if (INICIO.Tuto == 7 && INICIO.CIUDADELA == yes)
+            else if (INICIO.Tuto == 7 && INICIO.CIUDADELA)
             {
                 Time.timeScale = 0f;
                 INICIO.Tuto++;
