@@ -32,40 +32,31 @@ public class LookPerson : MonoBehaviour {
 	/// a new target is picked.
 	/// </summary>
 	public virtual void Update(){
-		bool A = true;
-		if (INICIO.AnalizaEnemigos == A) {
-			((Animator)this.GetComponent(typeof(Animator))).enabled = false;
+		if (INICIO.AnalizaEnemigos) {
+			this.GetComponent<Animator>().enabled = false;
 			this.Analisis();
 		}
 		else			if (ObjTemp == null) {
 				this.Analisis();
-				((Animator)this.GetComponent(typeof(Animator))).enabled = false;
+				this.GetComponent<Animator>().enabled = false;
 			}
 			else				if (!(Vector3.Distance(ObjTemp.transform.position, this.transform.position) > Vision)) {
 					this.transform.LookAt(ObjTemp.transform);
 					// With FijaX set, the x and z quaternion components are zeroed so the turret
 					// turns only about its vertical axis.
-					if (FijaX == A) {
-						int B = 0;
-						Quaternion C;
-						int D;
-						float E;
-						Quaternion F;
+					if (FijaX) {
+						Quaternion rotacion = this.transform.rotation;
+						rotacion.x = 0;
+						this.transform.rotation = rotacion;
 						
-						C = this.transform.rotation;
-						E = D = B;
-						C.x = E;
-						this.transform.rotation = F = C;
-						
-						D = 0;
-						C = this.transform.rotation;
-						E = C.z = D;
-						this.transform.rotation = F = C;
+						rotacion = this.transform.rotation;
+						rotacion.z = 0;
+						this.transform.rotation = rotacion;
 					}
-					((Animator)this.GetComponent(typeof(Animator))).enabled = true;
+					this.GetComponent<Animator>().enabled = true;
 					// Lanzando ignores calls while a shot is cooling down, so starting it every
 					// frame still fires at most once per interval.
-					if (Shot == A)						StartCoroutine(Lanzando());
+					if (Shot)						StartCoroutine(Lanzando());
 				}
 				else {
 					// Random.Range with ints excludes the upper bound, so Obj runs from 0 to
@@ -80,10 +71,9 @@ public class LookPerson : MonoBehaviour {
 	/// retarget is also started.
 	/// </summary>
 	public virtual void Analisis(){
-		bool A = true;
 		Obj = Random.Range(0, INICIO.DenominacionPlayer);
 		ObjTemp = INICIO.ObjetivoPlayer[Obj];
-		if (INICIO.AnalizaEnemigos == A)			StartCoroutine(EsperaDistancia());
+		if (INICIO.AnalizaEnemigos)			StartCoroutine(EsperaDistancia());
 		// The flag is cleared after the first turret reads it, so any turret running Analisis
 		// later in the same frame starts no delayed retarget.
 		INICIO.AnalizaEnemigos = false;
@@ -106,8 +96,8 @@ public class LookPerson : MonoBehaviour {
 	public virtual IEnumerator Lanzando(){
 		if (!lanza) {
 			lanza = true;
-			GameObject A = ((GameObject)(UnityEngine.Object.Instantiate(Objetivo, this.gameObject.transform.position, rot)));
-			A.transform.LookAt(ObjTemp.transform);
+			GameObject proyectil = UnityEngine.Object.Instantiate(Objetivo, this.gameObject.transform.position, rot);
+			proyectil.transform.LookAt(ObjTemp.transform);
 			// The object named ARMA2 fires every 0.8 seconds; all others every 1.3 seconds.
 			if (this.gameObject.name == "ARMA2")				yield return new WaitForSeconds(0.8f);
 			else				yield return new WaitForSeconds(1.3f);
