@@ -78,19 +78,19 @@ public class Razas : MonoBehaviour
 		{
 			if (INICIO.RAZA <= 1)
 			{
-				((Image)GetComponent(typeof(Image))).sprite = Pic[0];
+				GetComponent<Image>().sprite = Pic[0];
 			}
 			if (INICIO.RAZA == 2)
 			{
-				((Image)GetComponent(typeof(Image))).sprite = Pic[1];
+				GetComponent<Image>().sprite = Pic[1];
 			}
 			if (INICIO.RAZA == 3)
 			{
-				((Image)GetComponent(typeof(Image))).sprite = Pic[2];
+				GetComponent<Image>().sprite = Pic[2];
 			}
 			if (INICIO.RAZA == 4)
 			{
-				((Image)GetComponent(typeof(Image))).sprite = Pic[3];
+				GetComponent<Image>().sprite = Pic[3];
 			}
 		}
 	}
