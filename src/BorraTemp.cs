@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -11,7 +10,7 @@ public class BorraTemp : MonoBehaviour
         // After 1 second, deletes USER under Pmaore1. A missing file is not an error, but
         // a missing folder throws.
         yield return new WaitForSeconds(1);
-        System.IO.File.Delete(RuntimeServices.op_Addition(RuntimeServices.op_Addition(Application.persistentDataPath, "/Pmaore1/"), INICIO.USER));
+        System.IO.File.Delete(Application.persistentDataPath + "/Pmaore1/" + INICIO.USER);
     }
 
     public virtual void Update()

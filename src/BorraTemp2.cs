@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -11,7 +10,7 @@ public class BorraTemp2 : MonoBehaviour
         yield return new WaitForSeconds(3);
         // After 3 seconds, deletes "{" plus MiPlayerON. A missing file is not an error, but a
         // missing folder throws.
-        System.IO.File.Delete(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(Application.persistentDataPath, "/Pmaore1/"), "{"), INICIO.MiPlayerON));
+        System.IO.File.Delete(Application.persistentDataPath + "/Pmaore1/" + "{" + INICIO.MiPlayerON);
     }
 
     public virtual void Update()

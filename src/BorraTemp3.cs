@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.IO;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -15,7 +14,7 @@ public class BorraTemp3 : MonoBehaviour
         yield return new WaitForSeconds(2);
         // Deletes every file in Pmaore1 but keeps subfolders. GetFiles throws if the folder is
         // missing.
-        string[] files = Directory.GetFiles(RuntimeServices.op_Addition(Application.persistentDataPath, "/Pmaore1/"), "*.*");
+        string[] files = Directory.GetFiles(Application.persistentDataPath + "/Pmaore1/", "*.*");
         for (int iA2s = 0; iA2s < files.Length; iA2s++)
         {
             File.Delete(files[iA2s]);

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityScript.Lang;
 
 [System.Serializable]
@@ -14,7 +13,7 @@ public class GetUser1 : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        ((UnityEngine.TextMesh)((UnityEngine.Component)this).GetComponent((System.Type)typeof(UnityEngine.TextMesh))).text = RuntimeServices.op_Addition(Convert.ToString("{"), Convert.ToString(INICIO.MiPlayerON));
+        ((UnityEngine.TextMesh)((UnityEngine.Component)this).GetComponent((System.Type)typeof(UnityEngine.TextMesh))).text = "{" + INICIO.MiPlayerON;
     }
 
     public virtual void Main()

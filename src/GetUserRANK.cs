@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityScript.Lang;
 
 [System.Serializable]
@@ -17,7 +16,7 @@ public class GetUserRANK : UnityEngine.MonoBehaviour
         // Below 1000 points the text is left as it was, so a lower score never overwrites an
         // earlier entry.
         if (INICIO.Puntos < 1000) return;
-        ((UnityEngine.TextMesh)((UnityEngine.Component)this).GetComponent((System.Type)typeof(UnityEngine.TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(Convert.ToString("{"), Convert.ToString(INICIO.MiPlayerON)), Convert.ToString("@")), Convert.ToString(INICIO.Puntos)), Convert.ToString("$")), Convert.ToString(INICIO.FLAG)), Convert.ToString("}&"));
+        ((UnityEngine.TextMesh)((UnityEngine.Component)this).GetComponent((System.Type)typeof(UnityEngine.TextMesh))).text = "{" + INICIO.MiPlayerON + "@" + Convert.ToString(INICIO.Puntos) + "$" + Convert.ToString(INICIO.FLAG) + "}&";
     }
 
     public virtual void Main()

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityScript.Lang;
 
 [System.Serializable]
@@ -15,7 +14,7 @@ public class GetUsers1 : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        ((UnityEngine.TextMesh)((UnityEngine.Component)this).GetComponent((System.Type)typeof(UnityEngine.TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(Convert.ToString("{"), Convert.ToString(INICIO.MiPlayerON)), Convert.ToString("@")), Convert.ToString(INICIO.Puntos)), Convert.ToString("$")), Convert.ToString(INICIO.FLAG)), Convert.ToString("}&"));
+        ((UnityEngine.TextMesh)((UnityEngine.Component)this).GetComponent((System.Type)typeof(UnityEngine.TextMesh))).text = "{" + INICIO.MiPlayerON + "@" + Convert.ToString(INICIO.Puntos) + "$" + Convert.ToString(INICIO.FLAG) + "}&";
     }
 
     public virtual void Main()
