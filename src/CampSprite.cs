@@ -16,7 +16,7 @@ public class CampSprite : MonoBehaviour
     
     public virtual void Update()
     {
-        ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Spr[INICIO.CAMP];
+        GetComponent<SpriteRenderer>().sprite = Spr[INICIO.CAMP];
     }
     
     public virtual void Main()

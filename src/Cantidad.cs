@@ -15,7 +15,7 @@ public class Cantidad : MonoBehaviour
         // Free space shown is AlmacenGeneral plus 33 per level offset by 3, e.g. NIVEL 2 adds 33 *
         // 5 = 165.
         if (gameObject.name == "CantidadEspacio")
-            ((Text)GetComponent(typeof(Text))).text = RuntimeServices.op_Addition((object)(INICIO.AlmacenGeneral + 33 * (INICIO.NIVEL + 3)), string.Empty);
+            GetComponent<Text>().text = RuntimeServices.op_Addition(INICIO.AlmacenGeneral + 33 * (INICIO.NIVEL + 3), string.Empty);
         
     }
     

@@ -19,15 +19,15 @@ public class Ciudadela : MonoBehaviour
             // In town, the object named "TC (1)" shows one level below the citadel level when that
             // level is above 0; at level 0 or for other objects the level indexes Spr directly.
             if (gameObject.name == "TC (1)" && !(INICIO.CENTROCIUDAD <= 0))
-                ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Spr[(int)(INICIO.CENTROCIUDAD - 1)];
+                GetComponent<SpriteRenderer>().sprite = Spr[(int)(INICIO.CENTROCIUDAD - 1)];
             else
-                ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Spr[(int)INICIO.CENTROCIUDAD];
+                GetComponent<SpriteRenderer>().sprite = Spr[(int)INICIO.CENTROCIUDAD];
             
         }
         else if (gameObject.name == "TC (1)" && INICIO.CENTROCIUDADENE > 0)
-            ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Spr[(INICIO.CENTROCIUDADENE - 1)];
+            GetComponent<SpriteRenderer>().sprite = Spr[(INICIO.CENTROCIUDADENE - 1)];
         else
-            ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Spr[INICIO.CENTROCIUDADENE];
+            GetComponent<SpriteRenderer>().sprite = Spr[INICIO.CENTROCIUDADENE];
         
     }
     

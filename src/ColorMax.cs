@@ -20,36 +20,36 @@ public class ColorMax : MonoBehaviour
             // Red when the store is full or empty, amber otherwise; the same rule is repeated for
             // each resource name.
             if (INICIO.Wood >= INICIO.AlmacenGeneral || INICIO.Wood <= 0)
-                ((Text)(Text)GetComponent(typeof(Text))).color = new Vector4(1, 0, 0, 1);
+                GetComponent<Text>().color = new Vector4(1, 0, 0, 1);
             else
-                ((Text)(Text)GetComponent(typeof(Text))).color = new Vector4(1, 0.7f, 0, 1);
+                GetComponent<Text>().color = new Vector4(1, 0.7f, 0, 1);
             
         }
         
         if (gameObject.name == "BAYA")
         {
             if (INICIO.Baya >= INICIO.AlmacenGeneral || INICIO.Baya <= 0)
-                ((Text)(Text)GetComponent(typeof(Text))).color = new Vector4(1, 0, 0, 1);
+                GetComponent<Text>().color = new Vector4(1, 0, 0, 1);
             else
-                ((Text)(Text)GetComponent(typeof(Text))).color = new Vector4(1, 0.7f, 0, 1);
+                GetComponent<Text>().color = new Vector4(1, 0.7f, 0, 1);
             
         }
         
         if (gameObject.name == "GOLD")
         {
             if (INICIO.Gold >= INICIO.AlmacenGeneral || INICIO.Gold <= 0)
-                ((Text)(Text)GetComponent(typeof(Text))).color = new Vector4(1, 0, 0, 1);
+                GetComponent<Text>().color = new Vector4(1, 0, 0, 1);
             else
-                ((Text)(Text)GetComponent(typeof(Text))).color = new Vector4(1, 0.7f, 0, 1);
+                GetComponent<Text>().color = new Vector4(1, 0.7f, 0, 1);
             
         }
         
         if (gameObject.name == "IRON")
         {
             if (INICIO.Iron >= INICIO.AlmacenGeneral || INICIO.Iron <= 0)
-                ((Text)(Text)GetComponent(typeof(Text))).color = new Vector4(1, 0, 0, 1);
+                GetComponent<Text>().color = new Vector4(1, 0, 0, 1);
             else
-                ((Text)(Text)GetComponent(typeof(Text))).color = new Vector4(1, 0.7f, 0, 1);
+                GetComponent<Text>().color = new Vector4(1, 0.7f, 0, 1);
             
         }
         
@@ -58,9 +58,9 @@ public class ColorMax : MonoBehaviour
         if (gameObject.name == "RESTO")
         {
             if (INICIO.Units >= INICIO.Population)
-                ((Text)(Text)GetComponent(typeof(Text))).color = new Vector4(1, 0, 0, 1);
+                GetComponent<Text>().color = new Vector4(1, 0, 0, 1);
             else
-                ((Text)(Text)GetComponent(typeof(Text))).color = new Vector4(1, 0.7f, 0, 1);
+                GetComponent<Text>().color = new Vector4(1, 0.7f, 0, 1);
             
         }
         

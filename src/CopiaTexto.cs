@@ -21,7 +21,7 @@ public class CopiaTexto : MonoBehaviour
 	public virtual void Update ()
 	{
 
-		((TextMesh)GetComponent(typeof(TextMesh))).text= ((TextMesh)a.GetComponent(typeof(TextMesh))).text;
+		GetComponent<TextMesh>().text= a.GetComponent<TextMesh>().text;
 	
 	}
 

@@ -35,7 +35,7 @@ public class Deteccion : MonoBehaviour
 			{
 				if( Party != null )
 				{
-					GameObject par = Instantiate(Party , gameObject.transform.position , rot ) as GameObject;
+					GameObject par = Instantiate(Party , gameObject.transform.position , rot );
 						d = true;
 				}
 
@@ -49,7 +49,7 @@ public class Deteccion : MonoBehaviour
 			{
 				if( Party != null )
 				{
-					GameObject par = Instantiate(Party , gameObject.transform.position , rot ) as GameObject;
+					GameObject par = Instantiate(Party , gameObject.transform.position , rot );
 						d = true;
 				}
 

@@ -9,7 +9,7 @@ public class EsperaUp : UnityEngine.MonoBehaviour
     public virtual void Start()
     {
         // Ups is optional here; when unassigned nothing is hidden and no error is raised.
-        if ((UnityEngine.Object)Ups != (UnityEngine.Object)null) Ups.SetActive(false);
+        if (Ups != null) Ups.SetActive(false);
     }
 
     public virtual void Update()

@@ -16,7 +16,7 @@ public class GetLists : UnityEngine.MonoBehaviour
     {
         // Polled every frame, so a shows exactly while this object's TextMesh reads "Nada" and
         // hides as soon as it changes.
-        if (((UnityEngine.TextMesh)((UnityEngine.Component)this).GetComponent((System.Type)typeof(UnityEngine.TextMesh))).text == Convert.ToString("Nada"))
+        if (GetComponent<UnityEngine.TextMesh>().text == "Nada")
             a.SetActive(true);
         else
             a.SetActive(false);

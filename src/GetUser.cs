@@ -14,7 +14,7 @@ public class GetUser : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        ((UnityEngine.TextMesh)((UnityEngine.Component)this).GetComponent((System.Type)typeof(UnityEngine.TextMesh))).text = "{" + INICIO.MiPlayerON;
+        GetComponent<UnityEngine.TextMesh>().text = "{" + INICIO.MiPlayerON;
     }
 
     public virtual void Main()

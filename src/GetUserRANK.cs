@@ -16,7 +16,7 @@ public class GetUserRANK : UnityEngine.MonoBehaviour
         // Below 1000 points the text is left as it was, so a lower score never overwrites an
         // earlier entry.
         if (INICIO.Puntos < 1000) return;
-        ((UnityEngine.TextMesh)((UnityEngine.Component)this).GetComponent((System.Type)typeof(UnityEngine.TextMesh))).text = "{" + INICIO.MiPlayerON + "@" + Convert.ToString(INICIO.Puntos) + "$" + Convert.ToString(INICIO.FLAG) + "}&";
+        GetComponent<UnityEngine.TextMesh>().text = "{" + INICIO.MiPlayerON + "@" + Convert.ToString(INICIO.Puntos) + "$" + Convert.ToString(INICIO.FLAG) + "}&";
     }
 
     public virtual void Main()

@@ -12,7 +12,7 @@ public class Liga1 : MonoBehaviour {
 	/// Rewrites the label every frame, so it always shows the current INICIO.LIGA value.
 	/// </summary>
 	public virtual void Update(){
-		((Text)this.GetComponent(typeof(Text))).text = "" + INICIO.LIGA;
+		GetComponent<Text>().text = "" + INICIO.LIGA;
 	}
 	
 	public virtual void Main(){

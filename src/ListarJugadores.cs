@@ -15,10 +15,10 @@ public class ListarJugadores : MonoBehaviour {
 		yield return new WaitForSeconds(1);
 		float p = Platform.sceneScale();
 		int l = Screen.height;
-		float rt = ((float)l);
+		float rt = l;
 		int pu = Padding.transform.childCount;
-		GameObject pi = ((GameObject)(null));
-		GameObject ei = ((GameObject)(null));
+		GameObject pi = null;
+		GameObject ei = null;
 		for (int i = 0; i <= pu - 1; i++) {
 			pi = Padding.transform.GetChild(i).gameObject;
 			int j = Updating.transform.childCount;

@@ -12,7 +12,7 @@ public class Mensaje1 : MonoBehaviour {
 	/// Mensaje2.
 	/// </summary>
 	public virtual void Update(){
-		INICIO.MENSAJE = ((Text)this.GetComponent(typeof(Text))).text;
+		INICIO.MENSAJE = GetComponent<Text>().text;
 	}
 	
 	public virtual void Main(){

@@ -11,7 +11,7 @@ public class Mensaje2 : MonoBehaviour {
 	/// Shows INICIO.MENSAJE every frame, mirroring whatever Mensaje1 last wrote.
 	/// </summary>
 	public virtual void Update(){
-		((Text)this.GetComponent(typeof(Text))).text = INICIO.MENSAJE;
+		GetComponent<Text>().text = INICIO.MENSAJE;
 	}
 	
 	public virtual void Main(){

@@ -7,7 +7,7 @@ public class MeshText : MonoBehaviour {
 	/// Shows INICIO.MiPlayerONene every frame.
 	/// </summary>
 	public virtual void Update(){
-		((TextMesh)this.GetComponent(typeof(TextMesh))).text = INICIO.MiPlayerONene;
+		GetComponent<TextMesh>().text = INICIO.MiPlayerONene;
 	}
 	
 	public virtual void Main(){
