@@ -10,10 +10,9 @@ public class Ataque : MonoBehaviour
 
     public virtual void Update()
     {
-        var yes = true;
         // Each frame Ataque is true re-enables the animator and schedules a disable 2 seconds
         // later, in scaled time.
-        if (INICIO.Ataque == yes)
+        if (INICIO.Ataque)
         {
             GetComponent<Animator>().enabled = true;
             StartCoroutine(Atac());

@@ -12,10 +12,9 @@ public class Cameo : MonoBehaviour
     
     public virtual void Update()
     {
-        bool _true = true;
         // Checked every frame, so the camera follows Carg as soon as it changes, in either
         // direction.
-        if (object.Equals(INICIO.Carg, _true))
+        if (INICIO.Carg)
             Cam.SetActive(true);
         else
             Cam.SetActive(false);

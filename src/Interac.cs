@@ -13,8 +13,7 @@ public class Interac : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool isActiveAndEnabled = true;
-		if (INICIO.CIUDADELA == isActiveAndEnabled)
+		if (INICIO.CIUDADELA)
 		{
 			if (gameObject.name == "ALLs")
 				GetComponent<Image>().enabled = false;

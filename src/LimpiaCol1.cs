@@ -13,8 +13,7 @@ public class LimpiaCol1 : MonoBehaviour {
 	/// Keeps object a visible only while INICIO.CARG is true, checking every frame.
 	/// </summary>
 	public virtual void Update(){
-		bool A = true;
-		if (INICIO.CARG == A)			a.SetActive(true);
+		if (INICIO.CARG)			a.SetActive(true);
 		else			a.SetActive(false);
 	}
 	

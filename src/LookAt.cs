@@ -17,21 +17,15 @@ public class LookAt : MonoBehaviour {
 	/// </summary>
 	public virtual void Update(){
 		this.transform.LookAt(this.CAM.transform);
-		int A = 0;
-		Quaternion B;
-		int C;
-		float D;
-		Quaternion E;
+		Quaternion rotation;
 		
-		B = this.transform.rotation;
-		D = C = A;
-		B.x = D;
-		this.transform.rotation = E = B;
+		rotation = this.transform.rotation;
+		rotation.x = 0;
+		this.transform.rotation = rotation;
 		
-		C = 0;
-		B = this.transform.rotation;
-		D = B.z = C;
-		this.transform.rotation = E = B;
+		rotation = this.transform.rotation;
+		rotation.z = 0;
+		this.transform.rotation = rotation;
 	}
 	
 	public virtual void Main(){

@@ -40,10 +40,9 @@ public class MENUOn : MonoBehaviour {
 	}
 	
 	public virtual void Update(){
-		bool A = true;
 		// Starting Carg every frame is harmless, because the cargas flag lets it load Town only
 		// once.
-		if (bet == A)			if (INICIO.MiPlayerON == "-") {
+		if (bet)			if (INICIO.MiPlayerON == "-") {
 				Names.SetActive(true);
 				StartBTN.SetActive(false);
 				StartINI.SetActive(false);

@@ -15,22 +15,18 @@ public class MurosTown : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// Scans only after the 0.1 s delay and only while MurOn is set; any wall slot equal to 1
 		// keeps it set.
-		if (INICIO.MurOn == flag && go == flag)
+		if (INICIO.MurOn && go)
 		{
-			int num = 0;
-			while (num < 48)
+			for (int i = 0; i < 48; i++)
 			{
-				int index = num;
-				if (INICIO.MUROS[index] == 1)
+				if (INICIO.MUROS[i] == 1)
 				{
-					num = 48;
+					i = 48;
 					INICIO.MurOnGEN = true;
 					return;
 				}
-				num = index + 1;
 			}
 			// Reached only when none of the 48 slots equals 1, so the scan stops on later frames.
 			INICIO.MurOn = false;

@@ -15,23 +15,19 @@ public class MurosTownEne : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// Waits 0.2 s after start, then scans every frame until no enemy wall slot equals 1.
-		if (go == flag)
+		if (go)
 		{
-			int num = 0;
-			while (num < 48)
+			for (int i = 0; i < 48; i++)
 			{
-				int index = num;
-				if (INICIO.MUROSene[index] == 1)
+				if (INICIO.MUROSene[i] == 1)
 				{
-					num = 48;
+					i = 48;
 					// Sets degene and returns early while a slot equals 1, so go stays true and
 					// the scan repeats.
 					GeneraMuro.degene = true;
 					return;
 				}
-				num = index + 1;
 			}
 			// No enemy slot equals 1, so the scan stops for good.
 			go = false;
