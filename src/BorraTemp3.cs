@@ -15,9 +15,9 @@ public class BorraTemp3 : MonoBehaviour
         // Deletes every file in Pmaore1 but keeps subfolders. GetFiles throws if the folder is
         // missing.
         string[] files = Directory.GetFiles(Application.persistentDataPath + "/Pmaore1/", "*.*");
-        for (int iA2s = 0; iA2s < files.Length; iA2s++)
+        for (int i = 0; i < files.Length; i++)
         {
-            File.Delete(files[iA2s]);
+            File.Delete(files[i]);
         }
     }
 
