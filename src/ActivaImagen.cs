@@ -2,7 +2,6 @@ using UnityEngine;
 [System.Serializable]
 public class ActivaImagen : MonoBehaviour {
 
-	bool b = true;
 	public GameObject a;
 	// Use this for initialization
 	void Start () {
@@ -13,8 +12,8 @@ public class ActivaImagen : MonoBehaviour {
 	void Update () {
 
 	
-		// b stays true, so this shows while any SelecUnity2-4 flag is set.
-		if (INICIO.SelecUnity2 == b || INICIO.SelecUnity3 == b || INICIO.SelecUnity4 == b )
+		// Shows while any SelecUnity2-4 flag is set.
+		if (INICIO.SelecUnity2 || INICIO.SelecUnity3 || INICIO.SelecUnity4 )
 	
 				a.SetActive (true);
 			else
