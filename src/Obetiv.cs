@@ -16,7 +16,7 @@ public class Obetiv : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		((Text)(object)GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(string.Empty, INICIO.ObjetivoEnemigos);
+		GetComponent<Text>().text = RuntimeServices.op_Addition(string.Empty, INICIO.ObjetivoEnemigos);
 		print(INICIO.ObjetivoEnemigos);
 	}
 

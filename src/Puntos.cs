@@ -22,24 +22,24 @@ public class Puntos : MonoBehaviour
 	{
 		if (RuntimeServices.EqualityOperator(gameObject.name, "SCORE"))
 		{
-			((Text)GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(INICIO.Puntos, string.Empty);
+			GetComponent<Text>().text = RuntimeServices.op_Addition(INICIO.Puntos, string.Empty);
 		}
 		if (RuntimeServices.EqualityOperator(gameObject.name, "Point"))
 		{
-			((Text)GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(INICIO.Puntos, string.Empty);
+			GetComponent<Text>().text = RuntimeServices.op_Addition(INICIO.Puntos, string.Empty);
 		}
 		// Levels are stored from zero and shown from one, so NIVEL 0 reads "Lv. 1".
 		if (RuntimeServices.EqualityOperator(gameObject.name, "Level"))
 		{
-			((Text)GetComponent(typeof(Text))).text = RuntimeServices.op_Addition("Lv. ", INICIO.NIVEL + 1);
+			GetComponent<Text>().text = RuntimeServices.op_Addition("Lv. ", INICIO.NIVEL + 1);
 		}
 		if (RuntimeServices.EqualityOperator(gameObject.name, "PointENE"))
 		{
-			((Text)GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(INICIO.PuntosENE, string.Empty);
+			GetComponent<Text>().text = RuntimeServices.op_Addition(INICIO.PuntosENE, string.Empty);
 		}
 		if (RuntimeServices.EqualityOperator(gameObject.name, "LevelENE"))
 		{
-			((Text)GetComponent(typeof(Text))).text = RuntimeServices.op_Addition("Lv. ", INICIO.NIVELENE + 1);
+			GetComponent<Text>().text = RuntimeServices.op_Addition("Lv. ", INICIO.NIVELENE + 1);
 		}
 	}
 

@@ -13,7 +13,7 @@ public class RNDAudio : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		((AudioSource)GetComponent(typeof(AudioSource))).pitch = UnityEngine.Random.Range(0.75f, 1.15f);
+		GetComponent<AudioSource>().pitch = UnityEngine.Random.Range(0.75f, 1.15f);
 	}
 
 	public virtual void Update()

@@ -12,7 +12,7 @@ public class RNDScale : MonoBehaviour
 	{
 		// One value for all three axes keeps the shape uniform; float Range includes both ends, 1
 		// and 3.1.
-		float num = UnityEngine.Random.Range((float)1, 3.1f);
+		float num = UnityEngine.Random.Range(1, 3.1f);
 		Vector3 localScale = transform.localScale;
 		localScale.x = num;
 		transform.localScale = localScale;

@@ -15,18 +15,18 @@ public class RNDSprite : MonoBehaviour
 	public virtual void Start()
 	{
 		object obj = true;
-		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[UnityEngine.Random.Range(0, Sprites.Length)];
+		GetComponent<SpriteRenderer>().sprite = Sprites[UnityEngine.Random.Range(0, Sprites.Length)];
 		// The two flips are separate rolls, so a quarter of the time neither runs and flipX keeps
 		// its value.
 		if (RNDGir == (bool)obj)
 		{
 			if (UnityEngine.Random.Range(0, 2) == 0)
 			{
-				((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).flipX = false;
+				GetComponent<SpriteRenderer>().flipX = false;
 			}
 			if (UnityEngine.Random.Range(0, 2) == 1)
 			{
-				((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).flipX = true;
+				GetComponent<SpriteRenderer>().flipX = true;
 			}
 		}
 	}

@@ -19,7 +19,7 @@ public class Ranking : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		((Text)GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(INICIO.RankingPos, string.Empty);
+		GetComponent<Text>().text = RuntimeServices.op_Addition(INICIO.RankingPos, string.Empty);
 	}
 
 	public virtual void Main()

@@ -25,33 +25,33 @@ public class SelecAld : MonoBehaviour
 		{
 			if (INICIO.Carp <= 0 || INICIO.Wood >= INICIO.AlmacenGeneral)
 			{
-				((Graphic)(Image)GetComponent(typeof(Image))).color = new Vector4(1f, 1f, 1f, 0.5f);
+				GetComponent<Image>().color = new Vector4(1f, 1f, 1f, 0.5f);
 			}
 			else
 			{
-				((Graphic)(Image)GetComponent(typeof(Image))).color = new Vector4(0.3f, 1f, 0f, 0.75f);
+				GetComponent<Image>().color = new Vector4(0.3f, 1f, 0f, 0.75f);
 			}
 		}
 		if (gameObject.name == "BAYA")
 		{
 			if (INICIO.Reco <= 0 || INICIO.Baya >= INICIO.AlmacenGeneral)
 			{
-				((Graphic)(Image)GetComponent(typeof(Image))).color = new Vector4(1f, 1f, 1f, 0.5f);
+				GetComponent<Image>().color = new Vector4(1f, 1f, 1f, 0.5f);
 			}
 			else
 			{
-				((Graphic)(Image)GetComponent(typeof(Image))).color = new Vector4(0.3f, 1f, 0f, 0.75f);
+				GetComponent<Image>().color = new Vector4(0.3f, 1f, 0f, 0.75f);
 			}
 		}
 		if (gameObject.name == "GOLD")
 		{
 			if (INICIO.Min <= 0 || INICIO.Gold >= INICIO.AlmacenGeneral)
 			{
-				((Graphic)(Image)GetComponent(typeof(Image))).color = new Vector4(1f, 1f, 1f, 0.5f);
+				GetComponent<Image>().color = new Vector4(1f, 1f, 1f, 0.5f);
 			}
 			else
 			{
-				((Graphic)(Image)GetComponent(typeof(Image))).color = new Vector4(0.3f, 1f, 0f, 0.75f);
+				GetComponent<Image>().color = new Vector4(0.3f, 1f, 0f, 0.75f);
 			}
 		}
 		// GOLD and IRON share the Min counter.
@@ -59,11 +59,11 @@ public class SelecAld : MonoBehaviour
 		{
 			if (INICIO.Min <= 0 || INICIO.Iron >= INICIO.AlmacenGeneral)
 			{
-				((Graphic)(Image)GetComponent(typeof(Image))).color = new Vector4(1f, 1f, 1f, 0.5f);
+				GetComponent<Image>().color = new Vector4(1f, 1f, 1f, 0.5f);
 			}
 			else
 			{
-				((Graphic)(Image)GetComponent(typeof(Image))).color = new Vector4(0.3f, 1f, 0f, 0.75f);
+				GetComponent<Image>().color = new Vector4(0.3f, 1f, 0f, 0.75f);
 			}
 		}
 	}

@@ -22,11 +22,11 @@ public class SelecUnit : MonoBehaviour
 		// reach this object.
 		if (INICIO.SelecConst == (bool)obj || INICIO.SelecUnity == (bool)obj || INICIO.GenePlay == (bool)obj || INICIO.GenePlay5 == (bool)obj || INICIO.GenePlay2 == (bool)obj || INICIO.GenePlay3 == (bool)obj || INICIO.GenePlay4 == (bool)obj)
 		{
-			((BoxCollider)GetComponent(typeof(BoxCollider))).enabled = false;
+			GetComponent<BoxCollider>().enabled = false;
 		}
 		else
 		{
-			((BoxCollider)GetComponent(typeof(BoxCollider))).enabled = true;
+			GetComponent<BoxCollider>().enabled = true;
 		}
 	}
 

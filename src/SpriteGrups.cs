@@ -15,7 +15,7 @@ public class SpriteGrups : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = Sprites[INICIO.GRUPOS - 1];
+		GetComponent<SpriteRenderer>().sprite = Sprites[INICIO.GRUPOS - 1];
 	}
 
 	public virtual void Update()

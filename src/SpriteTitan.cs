@@ -20,7 +20,7 @@ public class SpriteTitan : MonoBehaviour
 		// RAZA 1 uses Sprites[0]; RAZA 0 leaves the sprite as it is.
 		if (INICIO.RAZA > 0)
 		{
-			((Image)GetComponent(typeof(Image))).sprite = Sprites[INICIO.RAZA - 1];
+			GetComponent<Image>().sprite = Sprites[INICIO.RAZA - 1];
 		}
 	}
 

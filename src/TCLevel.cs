@@ -19,11 +19,11 @@ public class TCLevel : MonoBehaviour
 		// IDIOMA 1 shows English and 2 Spanish; any other value leaves the text unchanged.
 		if (INICIO.IDIOMA == 1)
 		{
-			((Text)GetComponent(typeof(Text))).text = RuntimeServices.op_Addition("Towncenter Level ", INICIO.CENTROCIUDAD);
+			GetComponent<Text>().text = RuntimeServices.op_Addition("Towncenter Level ", INICIO.CENTROCIUDAD);
 		}
 		if (INICIO.IDIOMA == 2)
 		{
-			((Text)GetComponent(typeof(Text))).text = RuntimeServices.op_Addition("Nivel de la Ciudad ", INICIO.CENTROCIUDAD);
+			GetComponent<Text>().text = RuntimeServices.op_Addition("Nivel de la Ciudad ", INICIO.CENTROCIUDAD);
 		}
 	}
 

@@ -22,7 +22,7 @@ public class Tiempos : MonoBehaviour
 		object obj = true;
 		INICIO.TIMERcol = 1f;
 		// With COT already set in the inspector, BeC is destroyed 3 s after start.
-		if (COT == (bool)obj && BeC != (UnityEngine.Object)null)
+		if (COT == (bool)obj && BeC != null)
 		{
 			StartCoroutine(Destro());
 		}
@@ -32,31 +32,31 @@ public class Tiempos : MonoBehaviour
 	{
 		// In STATES 1 the enemy target count replaces the timer, and BeC's animation starts once
 		// before BeC is destroyed.
-		if (a != (UnityEngine.Object)null && INICIO.STATES == 1)
+		if (a != null && INICIO.STATES == 1)
 		{
 			a.SetActive(true);
-			((Text)a.GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(string.Empty, INICIO.ObjetivoEnemigos);
-			((Text)GetComponent(typeof(Text))).text = string.Empty;
+			a.GetComponent<Text>().text = RuntimeServices.op_Addition(string.Empty, INICIO.ObjetivoEnemigos);
+			GetComponent<Text>().text = string.Empty;
 			if (!COT)
 			{
 				COT = true;
-				((Animator)BeC.GetComponent(typeof(Animator))).enabled = true;
+				BeC.GetComponent<Animator>().enabled = true;
 				StartCoroutine(Destro());
 			}
 		}
-		if (a != (UnityEngine.Object)null && INICIO.STATES != 1)
+		if (a != null && INICIO.STATES != 1)
 		{
 			a.SetActive(false);
-			((Text)a.GetComponent(typeof(Text))).text = string.Empty;
-			((Text)GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(string.Empty, INICIO.TIMERS);
+			a.GetComponent<Text>().text = string.Empty;
+			GetComponent<Text>().text = RuntimeServices.op_Addition(string.Empty, INICIO.TIMERS);
 			// The green channel follows TIMERcol; below 0.8 this object's animator is enabled.
 			float tIMERcol = INICIO.TIMERcol;
-			Color color = ((Graphic)(Text)GetComponent(typeof(Text))).color;
+			Color color = GetComponent<Text>().color;
 			color.g = tIMERcol;
-			((Graphic)(Text)GetComponent(typeof(Text))).color = color;
+			GetComponent<Text>().color = color;
 			if (!(INICIO.TIMERcol >= 0.8f))
 			{
-				((Animator)GetComponent(typeof(Animator))).enabled = true;
+				GetComponent<Animator>().enabled = true;
 			}
 		}
 	}

@@ -15,8 +15,8 @@ public class Timps : MonoBehaviour
 	public virtual void Update()
 	{
 		// Publishes this TextMesh's text and green channel for Tiempos every frame.
-		INICIO.TIMERS = ((TextMesh)GetComponent(typeof(TextMesh))).text;
-		INICIO.TIMERcol = ((TextMesh)GetComponent(typeof(TextMesh))).color.g;
+		INICIO.TIMERS = GetComponent<TextMesh>().text;
+		INICIO.TIMERcol = GetComponent<TextMesh>().color.g;
 	}
 
 	public virtual void Main()
