@@ -36,7 +36,7 @@ public class PuntoCRank : MonoBehaviour
 			System.IO.Directory.CreateDirectory(Ruta);
 		}
 		// Overwrites a file named {player} with one line: {player|points_flag% then a newline.
-		System.IO.File.WriteAllText(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(Ruta, "{"), INICIO.MiPlayerON), "}"), RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("{", INICIO.MiPlayerON), "|"), INICIO.Puntos), "_"), INICIO.FLAG), "%"), "\n"));
+		System.IO.File.WriteAllText(Ruta + "{" + INICIO.MiPlayerON + "}", RuntimeServices.op_Addition(RuntimeServices.op_Addition("{" + INICIO.MiPlayerON + "|", INICIO.Puntos) + "_", INICIO.FLAG) + "%" + "\n");
 		// The uploader is enabled only after the file is written and a further 0.1 s wait.
 		yield return new WaitForSeconds(0.1f);
 		Uploader.SetActive(true);

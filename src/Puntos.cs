@@ -20,24 +20,24 @@ public class Puntos : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		if (RuntimeServices.EqualityOperator(gameObject.name, "SCORE"))
+		if (gameObject.name == "SCORE")
 		{
 			GetComponent<Text>().text = RuntimeServices.op_Addition(INICIO.Puntos, string.Empty);
 		}
-		if (RuntimeServices.EqualityOperator(gameObject.name, "Point"))
+		if (gameObject.name == "Point")
 		{
 			GetComponent<Text>().text = RuntimeServices.op_Addition(INICIO.Puntos, string.Empty);
 		}
 		// Levels are stored from zero and shown from one, so NIVEL 0 reads "Lv. 1".
-		if (RuntimeServices.EqualityOperator(gameObject.name, "Level"))
+		if (gameObject.name == "Level")
 		{
 			GetComponent<Text>().text = RuntimeServices.op_Addition("Lv. ", INICIO.NIVEL + 1);
 		}
-		if (RuntimeServices.EqualityOperator(gameObject.name, "PointENE"))
+		if (gameObject.name == "PointENE")
 		{
 			GetComponent<Text>().text = RuntimeServices.op_Addition(INICIO.PuntosENE, string.Empty);
 		}
-		if (RuntimeServices.EqualityOperator(gameObject.name, "LevelENE"))
+		if (gameObject.name == "LevelENE")
 		{
 			GetComponent<Text>().text = RuntimeServices.op_Addition("Lv. ", INICIO.NIVELENE + 1);
 		}

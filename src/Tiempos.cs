@@ -48,7 +48,7 @@ public class Tiempos : MonoBehaviour
 		{
 			a.SetActive(false);
 			a.GetComponent<Text>().text = string.Empty;
-			GetComponent<Text>().text = RuntimeServices.op_Addition(string.Empty, INICIO.TIMERS);
+			GetComponent<Text>().text = string.Empty + INICIO.TIMERS;
 			// The green channel follows TIMERcol; below 0.8 this object's animator is enabled.
 			float tIMERcol = INICIO.TIMERcol;
 			Color color = GetComponent<Text>().color;

@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using System;
 using System.Collections;
 using System.IO;
@@ -42,7 +41,7 @@ public class Venganza : MonoBehaviour
     public virtual IEnumerator poc()
     {
         // The user name is appended directly to the base URL.
-        www = new WWW(RuntimeServices.op_Addition("http://www.game-server.example/EAW2/", User));
+        www = new WWW("http://www.game-server.example/EAW2/" + User);
         yield return www;
         // A failed request keeps the cached file and loads nothing.
         if (!string.IsNullOrEmpty(www.error))
@@ -53,9 +52,9 @@ public class Venganza : MonoBehaviour
         Ruta = System.IO.Path.Combine(Application.persistentDataPath, "Pmaore1/");
 
         // Caches the downloaded text under Pmaore1, named after the target user.
-        File.WriteAllText(RuntimeServices.op_Addition(Ruta, User), www.text);
+        File.WriteAllText(Ruta + User, www.text);
 
-        string[] FileTxt = File.ReadAllLines(RuntimeServices.op_Addition(Ruta, User));
+        string[] FileTxt = File.ReadAllLines(Ruta + User);
 
         // Set before loading the List scene, so that scene reads these values.
         INICIO.ENEMIGOS = 1;
