@@ -18,8 +18,7 @@ public class Puntos1 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		object obj = true;
-		if (INICIO.Limpia == (bool)obj)
+		if (INICIO.Limpia)
 		{
 			mas.SetActive(false);
 			menos.SetActive(false);

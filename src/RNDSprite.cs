@@ -14,11 +14,10 @@ public class RNDSprite : MonoBehaviour
 
 	public virtual void Start()
 	{
-		object obj = true;
 		GetComponent<SpriteRenderer>().sprite = Sprites[UnityEngine.Random.Range(0, Sprites.Length)];
 		// The two flips are separate rolls, so a quarter of the time neither runs and flipX keeps
 		// its value.
-		if (RNDGir == (bool)obj)
+		if (RNDGir)
 		{
 			if (UnityEngine.Random.Range(0, 2) == 0)
 			{

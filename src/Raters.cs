@@ -16,8 +16,7 @@ public class Raters : MonoBehaviour
 
 	public virtual void Update()
 	{
-		object obj = true;
-		if (INICIO.Rat == (bool)obj)
+		if (INICIO.Rat)
 		{
 			Rate.SetActive(true);
 		}

@@ -12,8 +12,7 @@ public class Salvado : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        bool activo = true;
-        if (INIs.Nuevo == activo)
+        if (INIs.Nuevo)
             Save.SetActive(true);
         else
             Save.SetActive(false);

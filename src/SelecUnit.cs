@@ -17,10 +17,9 @@ public class SelecUnit : MonoBehaviour
 
 	public virtual void Update()
 	{
-		object obj = true;
 		// The collider is off while any selection or GenePlay mode is active, so clicks cannot
 		// reach this object.
-		if (INICIO.SelecConst == (bool)obj || INICIO.SelecUnity == (bool)obj || INICIO.GenePlay == (bool)obj || INICIO.GenePlay5 == (bool)obj || INICIO.GenePlay2 == (bool)obj || INICIO.GenePlay3 == (bool)obj || INICIO.GenePlay4 == (bool)obj)
+		if (INICIO.SelecConst || INICIO.SelecUnity || INICIO.GenePlay || INICIO.GenePlay5 || INICIO.GenePlay2 || INICIO.GenePlay3 || INICIO.GenePlay4)
 		{
 			GetComponent<BoxCollider>().enabled = false;
 		}

@@ -14,9 +14,8 @@ public class StartCam : MonoBehaviour
 		// Copies CamINICIO's position once, 0.4 s after start; this throws if no such object is
 		// found.
 		yield return new WaitForSeconds(0.4f);
-		GameObject gameObject = null;
-		gameObject = GameObject.Find("CamINICIO");
-		transform.position = gameObject.transform.position;
+		GameObject camInicio = GameObject.Find("CamINICIO");
+		transform.position = camInicio.transform.position;
 	}
 
 	public virtual void Update()

@@ -19,10 +19,9 @@ public class Tiempos : MonoBehaviour
 
 	public virtual void Start()
 	{
-		object obj = true;
 		INICIO.TIMERcol = 1f;
 		// With COT already set in the inspector, BeC is destroyed 3 s after start.
-		if (COT == (bool)obj && BeC != null)
+		if (COT && BeC != null)
 		{
 			StartCoroutine(Destro());
 		}
@@ -50,9 +49,8 @@ public class Tiempos : MonoBehaviour
 			a.GetComponent<Text>().text = string.Empty;
 			GetComponent<Text>().text = string.Empty + INICIO.TIMERS;
 			// The green channel follows TIMERcol; below 0.8 this object's animator is enabled.
-			float tIMERcol = INICIO.TIMERcol;
 			Color color = GetComponent<Text>().color;
-			color.g = tIMERcol;
+			color.g = INICIO.TIMERcol;
 			GetComponent<Text>().color = color;
 			if (!(INICIO.TIMERcol >= 0.8f))
 			{
