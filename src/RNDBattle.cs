@@ -17,12 +17,12 @@ public class RNDBattle : MonoBehaviour
 		// A and B go to opposite sides, z 70 and -70, chosen by a coin flip.
 		if (UnityEngine.Random.Range(0, 2) == 0)
 		{
-			Vector3 localPosition = A.transform.localPosition;
-			localPosition.z = 70f;
-			A.transform.localPosition = localPosition;
-			Vector3 localPosition2 = B.transform.localPosition;
-			localPosition2.z = -70f;
-			B.transform.localPosition = localPosition2;
+			Vector3 localPositionA = A.transform.localPosition;
+			localPositionA.z = 70f;
+			A.transform.localPosition = localPositionA;
+			Vector3 localPositionB = B.transform.localPosition;
+			localPositionB.z = -70f;
+			B.transform.localPosition = localPositionB;
 			// Integer Range excludes the max, so offsets run from -90 to 89 and from -30 to 29,
 			// applied in local space.
 			A.transform.Translate(UnityEngine.Random.Range(-90, 90), 0f, UnityEngine.Random.Range(-30, 30));
@@ -30,12 +30,12 @@ public class RNDBattle : MonoBehaviour
 		}
 		else
 		{
-			Vector3 localPosition3 = A.transform.localPosition;
-			localPosition3.z = -70f;
-			A.transform.localPosition = localPosition3;
-			Vector3 localPosition4 = B.transform.localPosition;
-			localPosition4.z = 70f;
-			B.transform.localPosition = localPosition4;
+			Vector3 localPositionA = A.transform.localPosition;
+			localPositionA.z = -70f;
+			A.transform.localPosition = localPositionA;
+			Vector3 localPositionB = B.transform.localPosition;
+			localPositionB.z = 70f;
+			B.transform.localPosition = localPositionB;
 			B.transform.Translate(UnityEngine.Random.Range(-90, 90), 0f, UnityEngine.Random.Range(-30, 30));
 			A.transform.Translate(UnityEngine.Random.Range(-90, 90), 0f, UnityEngine.Random.Range(-30, 30));
 		}

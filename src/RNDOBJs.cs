@@ -28,14 +28,12 @@ public class RNDOBJs : MonoBehaviour
 		// tries spawn a copy.
 		for (int i = 0; i < 5000; i++)
 		{
-			float num = UnityEngine.Random.Range(X * -1f, X);
 			Vector3 localPosition = transform.localPosition;
-			localPosition.x = num;
+			localPosition.x = UnityEngine.Random.Range(X * -1f, X);
 			transform.localPosition = localPosition;
-			float num2 = UnityEngine.Random.Range(Z * -1f, Z);
-			Vector3 localPosition2 = transform.localPosition;
-			localPosition2.z = num2;
-			transform.localPosition = localPosition2;
+			localPosition = transform.localPosition;
+			localPosition.z = UnityEngine.Random.Range(Z * -1f, Z);
+			transform.localPosition = localPosition;
 			if (UnityEngine.Random.Range(0, 2) == 1)
 			{
 				UnityEngine.Object.Instantiate(Obj[UnityEngine.Random.Range(0, Obj.Length)], gameObject.transform.position, rot);

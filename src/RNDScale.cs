@@ -12,16 +12,16 @@ public class RNDScale : MonoBehaviour
 	{
 		// One value for all three axes keeps the shape uniform; float Range includes both ends, 1
 		// and 3.1.
-		float num = UnityEngine.Random.Range(1, 3.1f);
+		float scale = UnityEngine.Random.Range(1, 3.1f);
 		Vector3 localScale = transform.localScale;
-		localScale.x = num;
+		localScale.x = scale;
 		transform.localScale = localScale;
-		Vector3 localScale2 = transform.localScale;
-		localScale2.y = num;
-		transform.localScale = localScale2;
-		Vector3 localScale3 = transform.localScale;
-		localScale3.z = num;
-		transform.localScale = localScale3;
+		localScale = transform.localScale;
+		localScale.y = scale;
+		transform.localScale = localScale;
+		localScale = transform.localScale;
+		localScale.z = scale;
+		transform.localScale = localScale;
 	}
 
 	public virtual void Update()

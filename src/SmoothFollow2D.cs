@@ -35,14 +35,12 @@ public class SmoothFollow2D : MonoBehaviour
 		{
 			// x and z damp separately, each with its own velocity part; y is never changed. Mov
 			// scales the target point.
-			float num = Mathf.SmoothDamp(thisTransform.position.x, target.position.x * Mov, ref velocity.x, smoothTime);
 			Vector3 position = thisTransform.position;
-			position.x = num;
+			position.x = Mathf.SmoothDamp(thisTransform.position.x, target.position.x * Mov, ref velocity.x, smoothTime);
 			thisTransform.position = position;
-			float num2 = Mathf.SmoothDamp(thisTransform.position.z, target.position.z * Mov, ref velocity.z, smoothTime);
-			Vector3 position2 = thisTransform.position;
-			position2.z = num2;
-			thisTransform.position = position2;
+			position = thisTransform.position;
+			position.z = Mathf.SmoothDamp(thisTransform.position.z, target.position.z * Mov, ref velocity.z, smoothTime);
+			thisTransform.position = position;
 		}
 	}
 
