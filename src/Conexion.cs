@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System;
-using System.Net;
-using System.IO;
 
 [Serializable]
 public class Conexion : MonoBehaviour 

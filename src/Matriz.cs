@@ -37,11 +37,10 @@ public class Matriz : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void ANALISIS()
     {
-        // Coerces a non-string name to string before it becomes the active player name.
         INICIO.MiPlayerON = INI.MiPlayerNew;
         // Password is "00" followed by 7 or 8 digits, e.g. SecureRange giving 1234567 yields
         // "001234567".
-        INICIO.PASS = RuntimeServices.op_Addition(Convert.ToString("00"), SecureRange(1000000, 99999999));
+        INICIO.PASS = RuntimeServices.op_Addition("00", SecureRange(1000000, 99999999));
         INICIO.NIVEL = 0;
         INICIO.Gold = 0;
         INICIO.Wood = 0;

@@ -22,7 +22,7 @@ public class PuntoCRank : MonoBehaviour
 	{
 		// Clearing the flag before starting the coroutine means each request writes the file only
 		// once.
-		if (RuntimeServices.EqualityOperator(INI.SalvarRank, true))
+		if (INI.SalvarRank)
 		{
 			INI.SalvarRank = false;
 			StartCoroutine(Save());
