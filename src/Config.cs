@@ -83,7 +83,7 @@ private Quaternion rot=Quaternion.identity;
 	public virtual void Comprados ()
 	{
 
-		GameObject a= Instantiate (Compra, gameObject.transform.position, rot)as GameObject;
+		Instantiate (Compra, gameObject.transform.position, rot);
 
 
 	}

@@ -28,7 +28,7 @@ public class Razas : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		if (a != (UnityEngine.Object)null)
+		if (a != null)
 		{
 			// Any RAZA up to 1, including 0, selects a and the first sprite.
 			if (INICIO.RAZA <= 1)
@@ -40,7 +40,7 @@ public class Razas : MonoBehaviour
 				a.SetActive(false);
 			}
 		}
-		if (b != (UnityEngine.Object)null)
+		if (b != null)
 		{
 			if (INICIO.RAZA == 2)
 			{
@@ -51,7 +51,7 @@ public class Razas : MonoBehaviour
 				b.SetActive(false);
 			}
 		}
-		if (c != (UnityEngine.Object)null)
+		if (c != null)
 		{
 			if (INICIO.RAZA == 3)
 			{
@@ -62,7 +62,7 @@ public class Razas : MonoBehaviour
 				c.SetActive(false);
 			}
 		}
-		if (d != (UnityEngine.Object)null)
+		if (d != null)
 		{
 			if (INICIO.RAZA == 4)
 			{
