@@ -446,120 +446,120 @@ public class PuntoControlS : MonoBehaviour
             }
 
             // Indices are counted from 0, the empty line before the filler.
-            string[] array = File.ReadAllLines (Ruta + "/Potk9.sys");
+            string[] FileTxt = File.ReadAllLines (Ruta + "/Potk9.sys");
             // Each optional field sits at index k and is present when the file has more than k +
             // 540 lines, because the 540 trailing filler lines always follow the last field. For
             // example, SERVER at 103 needs Length > 643, and Magic at 85 needs Length > 625.
-            if (array.Length > 643)
-                INICIO.SERVER = bool.Parse (array [103]);
+            if (FileTxt.Length > 643)
+                INICIO.SERVER = bool.Parse (FileTxt [103]);
             // Lines 37 to 81 are read without length checks, so every file must have at least
             // those lines. Lines 53, 54, 57, 69, 72, 82 to 84, 90 and 105 are skipped by this
             // branch.
-            INICIO.Sword = int.Parse (array [37]);
-            INICIO.Arrow = int.Parse (array [38]);
-            INICIO.Shield = int.Parse (array [39]);
-            INICIO.Arqueros = int.Parse (array [40]);
-            INICIO.Mago1 = int.Parse (array [41]);
-            INICIO.Mago2 = int.Parse (array [42]);
-            INICIO.Guerreros = int.Parse (array [43]);
-            INICIO.Pikeros = int.Parse (array [44]);
-            INICIO.Assasin = int.Parse (array [45]);
-            INICIO.Caballero = int.Parse (array [46]);
-            INICIO.Caballero2 = int.Parse (array [47]);
-            INICIO.Catapulta = int.Parse (array [48]);
-            INICIO.Cannon = int.Parse (array [49]);
-            INICIO.Minero = int.Parse (array [50]);
-            INICIO.Carpintero = int.Parse (array [51]);
-            INICIO.Recolector = int.Parse (array [52]);
-            INICIO.ALMACEN = int.Parse (array [55]);
-            INICIO.HERRERO = int.Parse (array [56]);
+            INICIO.Sword = int.Parse (FileTxt [37]);
+            INICIO.Arrow = int.Parse (FileTxt [38]);
+            INICIO.Shield = int.Parse (FileTxt [39]);
+            INICIO.Arqueros = int.Parse (FileTxt [40]);
+            INICIO.Mago1 = int.Parse (FileTxt [41]);
+            INICIO.Mago2 = int.Parse (FileTxt [42]);
+            INICIO.Guerreros = int.Parse (FileTxt [43]);
+            INICIO.Pikeros = int.Parse (FileTxt [44]);
+            INICIO.Assasin = int.Parse (FileTxt [45]);
+            INICIO.Caballero = int.Parse (FileTxt [46]);
+            INICIO.Caballero2 = int.Parse (FileTxt [47]);
+            INICIO.Catapulta = int.Parse (FileTxt [48]);
+            INICIO.Cannon = int.Parse (FileTxt [49]);
+            INICIO.Minero = int.Parse (FileTxt [50]);
+            INICIO.Carpintero = int.Parse (FileTxt [51]);
+            INICIO.Recolector = int.Parse (FileTxt [52]);
+            INICIO.ALMACEN = int.Parse (FileTxt [55]);
+            INICIO.HERRERO = int.Parse (FileTxt [56]);
             // The values were written with bool.ToString as "True" or "False", which bool.Parse
             // accepts.
-            INICIO.Archery = bool.Parse (array [58]);
-            INICIO.Pikeman = bool.Parse (array [59]);
-            INICIO.Wizar = bool.Parse (array [60]);
-            INICIO.CaballeroX = bool.Parse (array [61]);
-            INICIO.CatapultaX = bool.Parse (array [62]);
-            INICIO.CannonX = bool.Parse (array [63]);
-            INICIO.AssasinX = bool.Parse (array [64]);
-            INICIO.Caballero2X = bool.Parse (array [65]);
-            INICIO.Mago2X = bool.Parse (array [66]);
-            PositionMap.X = float.Parse (array [67]);
-            PositionMap.Y = float.Parse (array [68]);
-            INICIO.TradeMejora = int.Parse (array [70]);
-            INICIO.Tuto = int.Parse (array [71]);
-            INICIO.TradeON = int.Parse (array [73]);
-            INICIO.Abandonos = int.Parse (array [74]);
-            INICIO.Balistica = int.Parse (array [75]);
-            INICIO.NAlm = float.Parse (array [76]);
-            INICIO.TORRE1 = int.Parse (array [77]);
-            INICIO.TORRE2 = int.Parse (array [78]);
-            INICIO.TORRE3 = int.Parse (array [79]);
-            INICIO.TOWER = int.Parse (array [80]);
+            INICIO.Archery = bool.Parse (FileTxt [58]);
+            INICIO.Pikeman = bool.Parse (FileTxt [59]);
+            INICIO.Wizar = bool.Parse (FileTxt [60]);
+            INICIO.CaballeroX = bool.Parse (FileTxt [61]);
+            INICIO.CatapultaX = bool.Parse (FileTxt [62]);
+            INICIO.CannonX = bool.Parse (FileTxt [63]);
+            INICIO.AssasinX = bool.Parse (FileTxt [64]);
+            INICIO.Caballero2X = bool.Parse (FileTxt [65]);
+            INICIO.Mago2X = bool.Parse (FileTxt [66]);
+            PositionMap.X = float.Parse (FileTxt [67]);
+            PositionMap.Y = float.Parse (FileTxt [68]);
+            INICIO.TradeMejora = int.Parse (FileTxt [70]);
+            INICIO.Tuto = int.Parse (FileTxt [71]);
+            INICIO.TradeON = int.Parse (FileTxt [73]);
+            INICIO.Abandonos = int.Parse (FileTxt [74]);
+            INICIO.Balistica = int.Parse (FileTxt [75]);
+            INICIO.NAlm = float.Parse (FileTxt [76]);
+            INICIO.TORRE1 = int.Parse (FileTxt [77]);
+            INICIO.TORRE2 = int.Parse (FileTxt [78]);
+            INICIO.TORRE3 = int.Parse (FileTxt [79]);
+            INICIO.TOWER = int.Parse (FileTxt [80]);
             if (INICIO.AlmacenGeneral == 75)
                 INICIO.NAlm = 0;
-            INICIO.Abandonos2 = int.Parse (array [81]);
-            if (array.Length > 625)
-                INICIO.Magic = int.Parse (array [85]);
-            if (array.Length > 626)
-                INICIO.GuerreroX = bool.Parse (array [86]);
-            if (array.Length > 627)
-                INICIO.BARRACAS = int.Parse (array [87]);
-            if (array.Length > 628)
-                INICIO.TORRE4 = int.Parse (array [88]);
-            if (array.Length > 629)
-                INICIO.TUTO = bool.Parse (array [89]);
-            if (array.Length > 631)
-                INICIO.TERRENO = int.Parse (array [91]);
-            if (array.Length > 632)
-                INICIO.ReseteoPuntos = int.Parse (array [92]);
-            if (array.Length > 633)
-                INICIO.Cannon1 = int.Parse (array [93]);
-            if (array.Length > 634)
-                INICIO.Cannon2 = int.Parse (array [94]);
-            if (array.Length > 635)
-                INICIO.Cannon3 = int.Parse (array [95]);
-            if (array.Length > 636)
-                INICIO.Cannon4 = int.Parse (array [96]);
-            if (array.Length > 637)
-                INICIO.HorseX = bool.Parse (array [97]);
-            if (array.Length > 638)
-                INICIO.Horse = int.Parse (array [98]);
-            if (array.Length > 639)
-                INICIO.CAPILLA = int.Parse (array [99]);
-            if (array.Length > 640)
-                INICIO.Titan = int.Parse (array [100]);
-            if (array.Length > 641)
-                INICIO.TitanSelect = int.Parse (array [101]);
-            if (array.Length > 642)
-                INICIO.TitanOn = int.Parse (array [102]);
-            if (array.Length > 644)
-                INICIO.NivelGeneral = int.Parse (array [104]);
-            if (array.Length > 646)
-                INICIO.IDIOMA = int.Parse (array [106]);
+            INICIO.Abandonos2 = int.Parse (FileTxt [81]);
+            if (FileTxt.Length > 625)
+                INICIO.Magic = int.Parse (FileTxt [85]);
+            if (FileTxt.Length > 626)
+                INICIO.GuerreroX = bool.Parse (FileTxt [86]);
+            if (FileTxt.Length > 627)
+                INICIO.BARRACAS = int.Parse (FileTxt [87]);
+            if (FileTxt.Length > 628)
+                INICIO.TORRE4 = int.Parse (FileTxt [88]);
+            if (FileTxt.Length > 629)
+                INICIO.TUTO = bool.Parse (FileTxt [89]);
+            if (FileTxt.Length > 631)
+                INICIO.TERRENO = int.Parse (FileTxt [91]);
+            if (FileTxt.Length > 632)
+                INICIO.ReseteoPuntos = int.Parse (FileTxt [92]);
+            if (FileTxt.Length > 633)
+                INICIO.Cannon1 = int.Parse (FileTxt [93]);
+            if (FileTxt.Length > 634)
+                INICIO.Cannon2 = int.Parse (FileTxt [94]);
+            if (FileTxt.Length > 635)
+                INICIO.Cannon3 = int.Parse (FileTxt [95]);
+            if (FileTxt.Length > 636)
+                INICIO.Cannon4 = int.Parse (FileTxt [96]);
+            if (FileTxt.Length > 637)
+                INICIO.HorseX = bool.Parse (FileTxt [97]);
+            if (FileTxt.Length > 638)
+                INICIO.Horse = int.Parse (FileTxt [98]);
+            if (FileTxt.Length > 639)
+                INICIO.CAPILLA = int.Parse (FileTxt [99]);
+            if (FileTxt.Length > 640)
+                INICIO.Titan = int.Parse (FileTxt [100]);
+            if (FileTxt.Length > 641)
+                INICIO.TitanSelect = int.Parse (FileTxt [101]);
+            if (FileTxt.Length > 642)
+                INICIO.TitanOn = int.Parse (FileTxt [102]);
+            if (FileTxt.Length > 644)
+                INICIO.NivelGeneral = int.Parse (FileTxt [104]);
+            if (FileTxt.Length > 646)
+                INICIO.IDIOMA = int.Parse (FileTxt [106]);
             // The 48 walls occupy lines 107 to 154. 154 + 540 = 694, so the whole block is read
             // only when all of it is present.
-            if (array.Length > 694) {
+            if (FileTxt.Length > 694) {
                 for (int i = 0; i < 48; i++) {
-                    INICIO.MUROS [i] = int.Parse (array [107 + i]);
+                    INICIO.MUROS [i] = int.Parse (FileTxt [107 + i]);
                     if (INICIO.MUROS [i] >= 1)
                         INICIO.MUROS [i] = 1;
                 }
             }
-            if (array.Length > 695)
-                INICIO.Pincho = int.Parse (array [155]);
+            if (FileTxt.Length > 695)
+                INICIO.Pincho = int.Parse (FileTxt [155]);
             // Files too short to hold line 156 get a new PASS: "00" followed by a random number
             // from 1000000 to 99999998.
-            if (array.Length > 696)
-                INICIO.PASS = array [156];
-            else if (array.Length <= 696)
+            if (FileTxt.Length > 696)
+                INICIO.PASS = FileTxt [156];
+            else if (FileTxt.Length <= 696)
                 INICIO.PASS = "00" + ClaveAleatoria (1000000, 99999999);
-            if (array.Length > 697)
-                INICIO.CamMov = int.Parse (array [157]);
-            if (array.Length > 698)
-                INICIO.CamSPEED = float.Parse (array [158]);
-            if (array.Length > 699)
-                INICIO.RAZA = int.Parse (array [159]);
+            if (FileTxt.Length > 697)
+                INICIO.CamMov = int.Parse (FileTxt [157]);
+            if (FileTxt.Length > 698)
+                INICIO.CamSPEED = float.Parse (FileTxt [158]);
+            if (FileTxt.Length > 699)
+                INICIO.RAZA = int.Parse (FileTxt [159]);
             if (INICIO.CARPINTERO > 0)
                 INICIO.Aserrx = 1;
             if (INICIO.HERRERO > 0)
